@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Pocket.RALNONO.Radix;
-using Pocket.RALNONO.Radix.CommonNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
-using Pocket.RALNONO.Radix.BewegungNS;
 using Pocket.RALNONO.Radix.LagerNS;
 
 namespace PocketRalbeToPDA

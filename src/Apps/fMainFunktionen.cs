@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using Pocket.RALNONO.Radix;
-using PocketRalbeToPDA.Properties;
 
 namespace PocketRalbeToPDA
 {

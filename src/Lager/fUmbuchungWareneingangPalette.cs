@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.LagerNS;
-using PocketRalbeToPDA.Properties;
+using LagerNS = Pocket.RALNONO.Radix.LagerNS;
 
 namespace PocketRalbeToPDA
 {

@@ -9,7 +9,6 @@ namespace PocketRalbeToPDA
 	using Pocket.RALNONO.Radix;
 	using Pocket.RALNONO.Radix.BenutzerNS;
 	using Pocket.RALNONO.Radix.VerkaufNS;
-	using Pocket.RALNONO.Radix.PDANS;
 	using ServiceResult = Pocket.RALNONO.Radix.VerkaufNS.ServiceResult;
 
 

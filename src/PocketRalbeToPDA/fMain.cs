@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlTypes;
 
 using Pocket.RALNONO.Radix;
-using Pocket.RALNONO.Radix.EtikettenNS;
 using Pocket.RALNONO.Radix.LagerNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.VerkaufNS;

@@ -535,7 +535,7 @@ namespace PocketRalbeToPDA
 
       if (oLagerinventar.Depot != null) sDepotID = oLagerinventar.Depot.Depotid;
       else sDepotID = "";
-      var serviceResult = Pocket.RALNONO.Radix.LagerProxy.Try(q => q.GetStellplatz(edStellplatz.Text, sDepotID, ref oStellplatz));
+      var serviceResult = Pocket.RALNONO.Radix.LagerProxy.Try(q => q.GetStellplatz(edStellplatz.Text, sDepotID, out oStellplatz));
       if (!serviceResult.ResultOK) {
         laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(serviceResult, PocketRalbeToTechnik.getSprache());
         edStellplatz.Text = "";

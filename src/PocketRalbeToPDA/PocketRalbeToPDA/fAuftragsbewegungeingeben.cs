@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.LagerNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
-using Pocket.RALNONO.Radix.StatistikNS;
-using Pocket.RALNONO.Radix.SteuerungNS;
 using Pocket.RALNONO.Radix.VerkaufNS;
 
 namespace PocketRalbeToPDA
@@ -247,7 +245,7 @@ namespace PocketRalbeToPDA
                     return;
                 }
 
-                var r = LagerProxy.Try(q => q.GetStellplatz(edStellplatz.Text, oDepot.Depotid, ref oStellplatz));
+                var r = LagerProxy.Try(q => q.GetStellplatz(edStellplatz.Text, oDepot.Depotid, out oStellplatz));
                 if (!r.ResultOK || r.ResultWithWarning)
                 {
                     laInfo.Text = Common.GetErrorFromServiceResult(r, PocketRalbeToTechnik.getSprache());

@@ -5,6 +5,7 @@ using System.Linq;
 using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.VerkaufNS;
+using ServiceResult = Pocket.RALNONO.Radix.StammdatenNS.ServiceResult;
 
 namespace PocketRalbeToPDA
 {
@@ -173,7 +174,7 @@ namespace PocketRalbeToPDA
             btSuchen.Text = PocketRalbeToTechnikText.Search;
             btAddPosition.Text = PocketRalbeToTechnikText.AddPosition;
             label2.Text = PocketRalbeToTechnikText.Register;
-            btBeenden.Text = RALNONOText.Close;
+            btBeenden.Text = ACSText.Close;
             this.Text = PocketRalbeToTechnikText.OrderCreation;
         }
         private void InitNewAuftrag()

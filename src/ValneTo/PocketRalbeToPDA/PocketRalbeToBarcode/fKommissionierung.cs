@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Pocket.RALNONO.Radix;
-using Pocket.RALNONO.Radix.BaseClassLib.TranslationNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.VerkaufNS;
 
@@ -239,7 +238,7 @@ namespace PocketRalbeToPDA
                     edMenge.Focus();
                     laInfo.Text = PocketRalbeToTechnikText.InsertQuantityAndSave;
                 }
-                var q = LagerProxy.Try(svc => svc.GetStellplatz(edStellplatz.Text, "", ref this.oStellplatz));
+                var q = LagerProxy.Try(svc => svc.GetStellplatz(edStellplatz.Text, "", out this.oStellplatz));
                 if (q.ResultOK)
                 {
                     if (oStellplatz.Stplid != oLadelistebew.Stplid)
@@ -372,7 +371,7 @@ namespace PocketRalbeToPDA
                     var sArtikelID = "";
                     if (this.oArtikel != null)
                         sArtikelID = this.oArtikel.Artid;
-                    var qSeri = StammdatenProxy.Try(q => q.GetSeriennummer(edSeriennummer.Text, sArtikelID, ref this.oSeriennummer));
+                    var qSeri = StammdatenProxy.Try(q => q.GetSeriennummer(edSeriennummer.Text, sArtikelID, out this.oSeriennummer));
                     if (!qSeri.ResultOK)
                     {
                         this.laInfo.Text = Common.GetErrorFromServiceResult(qSeri, PocketRalbeToTechnik.getSprache());
