@@ -9,7 +9,9 @@ namespace PocketRalbeToPDA
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new fMain());
+            fMain oForm = new fMain();
+            try { Application.Run(oForm); }
+            catch (ObjectDisposedException) when (oForm.IsDisposed) { }
         }
     }
 }
