@@ -60,9 +60,9 @@ namespace PocketRalbeToPDA
                                                                         "",
                                                                         System.Convert.ToDouble(edMenge.Text),
                                                                         true));
+            InitForm();
             if (oServiceResult.ResultOK) laInfo.Text = "Pallet salvato";
             else laInfo.Text = Common.GetErrorFromServiceResult(oServiceResult, PocketRalbeToTechnik.getSprache());
-            InitForm();
             SetButtonState();
         }
 

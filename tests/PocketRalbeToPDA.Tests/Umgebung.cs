@@ -114,6 +114,7 @@ namespace PocketRalbeToPDA.Tests
         private readonly HashSet<Form> liBekannt;
         private readonly HashSet<Form> liGelesen = new HashSet<Form>();
         public readonly List<string> liMeldungen = new List<string>();
+        private Exception exFehler;
 
         public Dialoge(params Func<Form, bool>[] liAntwort)
         {
@@ -135,7 +136,17 @@ namespace PocketRalbeToPDA.Tests
                     liMeldungen.Add(sMeldung);
                 }
                 if (liAntworten.Count == 0) return;
-                if (liAntworten.Peek()(oForm)) { liAntworten.Dequeue(); liBekannt.Add(oForm); }
+                try
+                {
+                    if (liAntworten.Peek()(oForm)) { liAntworten.Dequeue(); liBekannt.Add(oForm); }
+                }
+                catch (Exception ex)
+                {
+                    // a failed check inside a dialog closes it and fails the test when the answers end
+                    if (exFehler == null) exFehler = ex;
+                    liAntworten.Clear();
+                    oForm.DialogResult = DialogResult.Cancel;
+                }
             }
         }
 
@@ -155,6 +166,7 @@ namespace PocketRalbeToPDA.Tests
         {
             oTimer.Stop();
             oTimer.Dispose();
+            if (exFehler != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exFehler).Throw();
         }
     }
 }

@@ -435,7 +435,7 @@ namespace PocketRalbeToPDA
           edStellplatz.Focus();
         }
         else {
-          laInfo.Text = PocketRalbeToTechnikText.InsufficientQuantity;
+          laInfo.Text = PocketRalbeToTechnikText.InsertQuantity;
           edMenge.Text = "";
           edMenge.Focus();
         }

@@ -237,6 +237,7 @@ namespace PocketRalbeToPDA
                     this.oStellplatz = null;
                     edMenge.Focus();
                     laInfo.Text = PocketRalbeToTechnikText.InsertQuantityAndSave;
+                    return;
                 }
                 var q = LagerProxy.Try(svc => svc.GetStellplatz(edStellplatz.Text, "", out this.oStellplatz));
                 if (q.ResultOK)
