@@ -43,6 +43,40 @@ namespace PocketRalbeToPDA.Tests
         }
 
         [Fact]
+        public void Erster_Start_fragt_die_Konfiguration_ab_und_der_Config_Knopf_aendert_sie()
+        {
+            using (Umgebung oUmgebung = new Umgebung(null))
+            using (new Dialoge(
+                Dialoge.Formular<fConfig>(f =>
+                {
+                    Umgebung.Feld<TextBox>(f, "edWebService").Text = oUmgebung.sWebService;
+                    Umgebung.Klicken(f, "btSave");
+                }),
+                Dialoge.Formular<fACSLogin>(f =>
+                {
+                    Umgebung.Feld<TextBox>(f, "edBenutzer").Text = "mueller";
+                    Umgebung.Scannen(f, "edPasswort", "lager");
+                }),
+                Dialoge.Formular<fConfig>(f =>
+                {
+                    Umgebung.Feld<ComboBox>(f, "cbLanguage").SelectedIndex = 2;
+                    Umgebung.Klicken(f, "btSave");
+                })))
+            {
+                System.IO.File.Delete(ACS.Config.FileName);
+                fMain oForm = Umgebung.Oeffnen(new fMain());
+                Assert.EndsWith(" - Hans Müller", Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal("Abbrechen", Umgebung.Text(oForm, "btClose"));
+                Assert.Equal(oUmgebung.sWebService, ACS.Config.ReadConfig("Server", "WebService"));
+
+                Umgebung.Klicken(oForm, "btnConfig");
+                Assert.Equal("Chiudi", Umgebung.Text(oForm, "btClose"));
+                Assert.EndsWith(" - Hans Müller", Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal("IT", ACS.Config.ReadConfig("Server", "Language"));
+            }
+        }
+
+        [Fact]
         public void Anmeldung_aus_fMain_zeigt_Version_Benutzer_und_Texte_in_seiner_Sprache()
         {
             using (Umgebung oUmgebung = new Umgebung(null))
