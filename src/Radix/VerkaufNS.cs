@@ -111,11 +111,6 @@ namespace Pocket.RALNONO.Radix.VerkaufNS
         public Errormessage[] Errormessage { get; set; }
 
         IErrormessage[] IServiceResult.Errormessage { get { return Errormessage; } }
-
-        public override string ToString()
-        {
-            return ResultOK ? "OK" : Common.GetErrorFromServiceResult(this, Common.Settings != null ? Common.Settings.Language : null);
-        }
     }
 
     public class Errormessage : IErrormessage

@@ -37,11 +37,6 @@ namespace PocketRalbeToPDA.RalbeToNS
         public Errormessage[] Errormessage { get; set; }
 
         IErrormessage[] IServiceResult.Errormessage { get { return Errormessage; } }
-
-        public override string ToString()
-        {
-            return ResultOK ? "OK" : Common.GetErrorFromServiceResult(this, Common.Settings != null ? Common.Settings.Language : null);
-        }
     }
 
     [XmlType(Namespace = "http://schemas.datacontract.org/2004/07/RALNONO.Radix.Interface")]
