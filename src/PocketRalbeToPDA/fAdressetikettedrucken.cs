@@ -59,6 +59,8 @@ namespace PocketRalbeToPDA
 
 			ServiceResult oResultFakturierschablone = VerkaufProxy.Try(tmpVerkauf => tmpVerkauf.GetFakturierschabloneAlternativenListeLadeliste(oLadeliste.VklfsID, ref liFakturierschablonen));
 			Grid.DataSource = liFakturierschablonen; 
+			if (!oResultFakturierschablone.ResultOK)
+				laInfo.Text = Common.GetErrorFromServiceResult(oResultFakturierschablone, PocketRalbeToTechnik.getSprache());
 
 			cbVerpackungsart.Items.Clear();
 			string[] liVerpackungsart = null;
@@ -103,11 +105,14 @@ namespace PocketRalbeToPDA
 						laInfo.Text = "Scegliere Registro";
 
 				if ( SetGewichtEtikettenKolliPallette() )
+				{
 					if ( CreateDocument() ) 
 					{
 						this.Close();
 						return;
 					}
+				}
+				else return;
 
 				if ( SetVerpackung() ) this.Close();
 			}
@@ -138,7 +143,10 @@ namespace PocketRalbeToPDA
 
 						ServiceResult oResult = VerkaufProxy.Try(q => q.CreateJobexecparameterForPrintingAdressetiketteWithDruckerNrFromLadeliste(oLadeliste.DokID, iAnzahletiketten, true, PocketRalbeToTechnik.Settings.Druckernummer, true));
 						if (!oResult.ResultOK)
+						{
 							laInfo.Text = Common.GetErrorFromServiceResult(oResult, PocketRalbeToTechnik.getSprache());
+							return;
+						}
 					}
 						
 					if ( CreateDocument() )
@@ -147,6 +155,7 @@ namespace PocketRalbeToPDA
 						return;
 					}
 				}
+				else return;
 
 				if ( SetVerpackung() ) this.Close();
 			}
@@ -328,6 +337,9 @@ namespace PocketRalbeToPDA
 					}
 				}
 			}
+
+			// A digit key with shift enters a symbol, not a number.
+			if (e.Shift) nonNumberEnteredEtiketten = true;
 		}
 
 		private void edAnzahlKolli_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -357,6 +369,9 @@ namespace PocketRalbeToPDA
 					}
 				}
 			}
+
+			// A digit key with shift enters a symbol, not a number.
+			if (e.Shift) nonNumberEnteredKolli = true;
 		}
 
 		private void fAdressetikettedrucken_Load(object sender, System.EventArgs e)

@@ -1,5 +1,8 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Pocket.RALNONO.Radix;
+using Pocket.RALNONO.Radix.VerkaufNS;
 using Xunit;
 
 namespace PocketRalbeToPDA.Tests
@@ -207,7 +210,7 @@ namespace PocketRalbeToPDA.Tests
         }
 
         [Fact]
-        public void Gesperrter_Artikel_und_Menge_null_werden_nicht_kommissioniert()
+        public void Gesperrter_Artikel_und_Menge_null_oder_falsch_werden_nicht_kommissioniert()
         {
             using (Umgebung oUmgebung = new Umgebung())
             {
@@ -220,45 +223,86 @@ namespace PocketRalbeToPDA.Tests
                 Umgebung.Feld<TextBox>(oForm, "edMenge").Text = "0";
                 Umgebung.Klicken(oForm, "btUebernehmen");
                 Assert.Equal(PocketRalbeToTechnikText.ZeroQuantity2, Umgebung.Text(oForm, "laInfo"));
+                Umgebung.Feld<TextBox>(oForm, "edMenge").Text = "zehn";
+                Umgebung.Klicken(oForm, "btUebernehmen");
+                Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(oForm, "laInfo"));
                 Assert.All(Ladeliste(oUmgebung, "LL2001").Positionen, q => Assert.Empty(q.Entnahmen));
             }
         }
 
+        /// <summary>Presses a key in a field as the keyboard does (KeyDown, then KeyPress); true when the field refuses the character.</summary>
+        private static bool Taste(Form oForm, string sName, Keys eTaste, char cZeichen)
+        {
+            Control oControl = Umgebung.Feld<Control>(oForm, sName);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oControl, new object[] { new KeyEventArgs(eTaste) });
+            KeyPressEventArgs e = new KeyPressEventArgs(cZeichen);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oControl, new object[] { e });
+            return e.Handled;
+        }
+
+        /// <summary>Presses a button of a label form and checks that the form stays open with the message.</summary>
+        private static void BleibtOffen(Form oForm, string sKnopf, string sMeldung)
+        {
+            bool bGeschlossen = false;
+            FormClosingEventHandler oSchliessen = (s, e) => bGeschlossen = true;
+            oForm.FormClosing += oSchliessen;
+            Umgebung.Klicken(oForm, sKnopf);
+            oForm.FormClosing -= oSchliessen;
+            Assert.StartsWith(sMeldung, Umgebung.Text(oForm, "laInfo"));
+            Assert.False(bGeschlossen);
+        }
+
         [Fact]
-        public void Ungueltiges_Gewicht_wird_in_beiden_Etikettenformularen_nicht_geschrieben()
+        public void Etikettenformulare_bleiben_bei_falschem_Gewicht_oder_Dienstfehler_offen_und_nehmen_keine_Zeichen_in_Anzahlen()
         {
             using (Umgebung oUmgebung = new Umgebung())
             {
                 fKommissionierung oForm = Oeffnen("LL2001");
                 Kommissionieren(oForm, "A100", "10");
                 Kommissionieren(oForm, "KS0001", "1");
-                string sInfo = null;
+                var oLadeliste = Ladeliste(oUmgebung, "LL2001");
                 using (new Dialoge(Dialoge.Formular<fAdressetikettedrucken>(f =>
                 {
-                    Umgebung.Feld<TextBox>(f, "edGewicht").Text = "zwölf";
-                    Umgebung.Klicken(f, "btDrucken");
-                    sInfo = Umgebung.Text(f, "laInfo");
+                    Assert.False(Taste(f, "edAnzahlKolli", Keys.D2, '2'));
+                    Assert.True(Taste(f, "edAnzahlKolli", Keys.D1 | Keys.Shift, '!'));
+                    Assert.True(Taste(f, "edAnzahlEtiketten", Keys.D3 | Keys.Shift, '#'));
+                    foreach (string sKnopf in new[] { "btDrucken", "btClose" })
+                    {
+                        Umgebung.Feld<TextBox>(f, "edGewicht").Text = "zwölf";
+                        BleibtOffen(f, sKnopf, "Inserire peso valido.");
+                    }
+                    Assert.Equal(new object[] { 12.5, 0, null }, new object[] { oLadeliste.Gewicht, oLadeliste.Kolli, oLadeliste.Dokument });
+                    Umgebung.Klicken(f, "btClose");
                 })))
                     Umgebung.Klicken(oForm, "btAusliefern");
-                var oLadeliste = Ladeliste(oUmgebung, "LL2001");
-                Assert.StartsWith("Inserire peso valido.", sInfo);
-                Assert.Equal(new object[] { 12.5, 0, null }, new object[] { oLadeliste.Gewicht, oLadeliste.Kolli, oLadeliste.Dokument });
+                Assert.StartsWith("DDT/", oLadeliste.Dokument);
 
                 oForm = Oeffnen("LL1001");
                 Kommissionieren(oForm, "A100", "20");
+                oLadeliste = Ladeliste(oUmgebung, "LL1001");
                 using (new Dialoge(Dialoge.Formular<fLadelisteDifferenzen>(f => Umgebung.Klicken(f, "btWeiter")),
                     Dialoge.Formular<fAdressetikettedruckenHotel>(f =>
                     {
-                        Umgebung.Feld<TextBox>(f, "edGewicht").Text = "-";
+                        Assert.True(Taste(f, "edAnzahlPaletteEPAL", Keys.D4 | Keys.Shift, '$'));
+                        foreach (string sKnopf in new[] { "btDrucken", "btClose" })
+                        {
+                            Umgebung.Feld<TextBox>(f, "edGewicht").Text = "-";
+                            BleibtOffen(f, sKnopf, "Inserire peso valido.");
+                        }
+                        Umgebung.Klicken(f, "btPallettEPAL");
+                        RalbetoProxy._RalbeToService.Url = oUmgebung.sWebService + "/FehltService.svc";
+                        BleibtOffen(f, "btClose", "Exception: ");
+                        Assert.Equal(new object[] { 0.0, 0, 0, null }, new object[] { oLadeliste.Gewicht, oLadeliste.Etiketten, oLadeliste.PalettenEPAL, oLadeliste.Verpackungsart });
+                        RalbetoProxy._RalbeToService.Url = oUmgebung.sWebService + "/RalbeToService.svc";
                         Umgebung.Klicken(f, "btClose");
-                        sInfo = Umgebung.Text(f, "laInfo");
                     })))
                     Umgebung.Klicken(oForm, "btAusliefern");
-                oLadeliste = Ladeliste(oUmgebung, "LL1001");
-                Assert.StartsWith("Inserire peso valido.", sInfo);
-                Assert.Equal(new object[] { 0.0, 0, 0 }, new object[] { oLadeliste.Gewicht, oLadeliste.Etiketten, oLadeliste.PalettenEinzeln });
-                Assert.Equal("2 COLLI", oLadeliste.Verpackungsart);
-                Assert.Empty(oUmgebung.oServer.Daten.Druckauftraege);
+                Assert.Equal(new object[] { 1, 2, "1 EPAL (2 COLLI)" }, new object[] { oLadeliste.PalettenEPAL, oLadeliste.Etiketten, oLadeliste.Verpackungsart });
+
+                oForm = Oeffnen("LL2002");
+                VerkaufProxy._VerkaufService.Url = oUmgebung.sWebService + "/FehltService.svc";
+                using (fAdressetikettedrucken f = new fAdressetikettedrucken(Umgebung.Feld<VkLadeliste>(oForm, "oLadeliste")))
+                    Assert.StartsWith("Exception: ", Umgebung.Text(f, "laInfo"));
             }
         }
     }

@@ -281,7 +281,8 @@ namespace PocketRalbeToPDA
         {
             if(oLadeliste != null)
             {
-                SetGewichtEtikettenKolliPallette();
+                if (!SetGewichtEtikettenKolliPallette())
+                    return;
 
                 if (SetVerpackung())
                     Close();
@@ -307,9 +308,14 @@ namespace PocketRalbeToPDA
 
                         var sr = Pocket.RALNONO.Radix.VerkaufProxy.Try(q => q.CreateJobexecparameterForPrintingAdressetiketteWithDruckerNrFromLadeliste(oLadeliste.DokID, iAnzahlKolli, true, PocketRalbeToTechnik.Settings.Druckernummer, true));
                         if (!sr.ResultOK)
+                        {
                             laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(sr, PocketRalbeToTechnik.getSprache());
+                            return;
+                        }
                     }
                 }
+                else
+                    return;
 
                 if (SetVerpackung())
                     Close();
@@ -382,6 +388,7 @@ namespace PocketRalbeToPDA
                             if(sMsg != null)
                                 laInfo.Text = sMsg.Message;
                         }
+                        return false;
                     }
                 }
 
@@ -504,6 +511,10 @@ namespace PocketRalbeToPDA
                 if (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
                     if (e.KeyCode != Keys.Back)
                         nonNumberEnteredEpal = true;
+
+            // A digit key with shift enters a symbol, not a number.
+            if (e.Shift)
+                nonNumberEnteredEpal = true;
         }
 
         private void edAnzahlKolli_KeyPress(object sender, KeyPressEventArgs e)
@@ -523,6 +534,10 @@ namespace PocketRalbeToPDA
                 if (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
                     if (e.KeyCode != Keys.Back)
                         nonNumberEnteredKolli = true;
+
+            // A digit key with shift enters a symbol, not a number.
+            if (e.Shift)
+                nonNumberEnteredKolli = true;
         }
 
         private void fAdressetikettedrucken_Load(object sender, System.EventArgs e)
@@ -571,6 +586,10 @@ namespace PocketRalbeToPDA
                 if (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
                     if (e.KeyCode != Keys.Back)
                         nonNumberEnteredEinweg = true;
+
+            // A digit key with shift enters a symbol, not a number.
+            if (e.Shift)
+                nonNumberEnteredEinweg = true;
         }
     }
 }

@@ -130,8 +130,8 @@ namespace PocketRalbeToPDA
             {
                 if (oLadeliste == null)
                 {
-                    laInfo.Text = PocketRalbeToTechnikText.MissingPackinglist;
                     InitForm();
+                    laInfo.Text = PocketRalbeToTechnikText.MissingPackinglist;
                     return;
                 }
 
@@ -220,8 +220,8 @@ namespace PocketRalbeToPDA
             {
                 if (oLadeliste == null)
                 {
-                    laInfo.Text = PocketRalbeToTechnikText.MissingPackinglist;
                     InitForm();
+                    laInfo.Text = PocketRalbeToTechnikText.MissingPackinglist;
                     return;
                 }
 
@@ -249,10 +249,15 @@ namespace PocketRalbeToPDA
                         {
                             edStellplatz.Text = "";
                             edStellplatz.Focus();
-                            laInfo.Text = PocketRalbeToTechnikText.InsertPackinglist;
+                            laInfo.Text = PocketRalbeToTechnikText.InsertStoringPosition;
                             return;
                         }
                     }
+                }
+                else
+                {
+                    laInfo.Text = Common.GetErrorFromServiceResult(q, PocketRalbeToTechnik.getSprache());
+                    return;
                 }
 
                 edStellplatz.Text = oStellplatz.Stplkode;
@@ -263,7 +268,13 @@ namespace PocketRalbeToPDA
 
         private void btUebernehmen_Click(object sender, EventArgs e)
         {
-            var eMenge = Math.Round(Convert.ToDecimal(edMenge.Text), 3);
+            decimal eMenge;
+            if (!decimal.TryParse(edMenge.Text, out eMenge))
+            {
+                laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+                return;
+            }
+            eMenge = Math.Round(eMenge, 3);
             if (eMenge == 0)
             {
                 laInfo.Text = PocketRalbeToTechnikText.ZeroQuantity2;
@@ -318,6 +329,7 @@ namespace PocketRalbeToPDA
                 {
                     var diff = new fLadelisteDifferenzen(liLadelistebewDifferenzen);
                     lbOK = (diff.ShowDialog() == DialogResult.OK);
+                    diff.Dispose();
                 }
                 else
                 {
@@ -337,11 +349,13 @@ namespace PocketRalbeToPDA
                         {
                             var f = new fAdressetikettedruckenHotel(oLadeliste);
                             f.ShowDialog();
+                            f.Dispose();
                         }
                         else
                         {
                             var f = new fAdressetikettedrucken(oLadeliste);
                             f.ShowDialog();
+                            f.Dispose();
                         }
 
                         Close();
