@@ -116,24 +116,28 @@ namespace PocketRalbeToPDA
             fBarcodeToArtikel fBarcodeToArtikel = new fBarcodeToArtikel();
 
             fBarcodeToArtikel.ShowDialog();
+            fBarcodeToArtikel.Dispose();
         }
 
         private void btAuftragseingabe_Click(object sender, System.EventArgs e)
         {
             fAuftrageingeben fAuftrageingeben = new fAuftrageingeben();
             fAuftrageingeben.ShowDialog();
+            fAuftrageingeben.Dispose();
         }
 
         private void btInventar_Click(object sender, System.EventArgs e)
         {
             fInventar fInventar = new fInventar();
             fInventar.ShowDialog();
+            fInventar.Dispose();
         }
 
         private void btnArtikelinfo_Click(object sender, System.EventArgs e)
         {
             fArtikelinfo fArtikelInfo = new fArtikelinfo("");
             fArtikelInfo.ShowDialog();
+            fArtikelInfo.Dispose();
 
         }
 

@@ -36,7 +36,7 @@ namespace PocketRalbeToPDA
 
             try
             {
-                Druckernummer = short.Parse(ACS.Config.ReadConfig("Server", "Druckernummer"));
+                short.TryParse(ACS.Config.ReadConfig("Server", "Druckernummer"), out Druckernummer);
                 if (!string.IsNullOrEmpty(ACS.Config.ReadConfig("Server", "ArtikelscanArt")))
                     artArtikelscan = (Artikelscanart)System.Convert.ToInt16(ACS.Config.ReadConfig("Server", "ArtikelscanArt"));
                 else artArtikelscan = Artikelscanart.normal;

@@ -32,9 +32,9 @@ namespace PocketRalbeToPDA
         public fConfig()
         {
             InitializeComponent();
-            if (string.IsNullOrEmpty(ACSText.Close)) new PocketRalbeToTechnikText().Initializiation(GetSprache());
             if (PocketRalbeToTechnik.Settings == null)
                 PocketRalbeToTechnik.Settings = Common.LoadSettings<PocketRalbeToTechnikSettings>("PocketRalbeToTechnik");
+            if (string.IsNullOrEmpty(ACSText.Close)) new PocketRalbeToTechnikText().Initializiation(GetSprache());
 
             Text = ACSText.Configuration;
             laUser.Text = ACSText.User;

@@ -178,6 +178,80 @@ namespace PocketRalbeToPDA.Tests
         }
 
         [Fact]
+        public void Text_als_Auftragsmenge_wird_beim_Hinzufuegen_und_Speichern_gemeldet()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fAuftrageingeben oForm = Umgebung.Oeffnen(new fAuftrageingeben());
+                Kunde(oForm, "10001");
+                Umgebung.Feld<ComboBox>(oForm, "cbRegister").SelectedIndex = 1;
+                using (new Dialoge(Dialoge.Formular<fAuftragsbewegungeingeben>(f =>
+                {
+                    Umgebung.Scannen(f, "edArtikel", "A100");
+                    Umgebung.Scannen(f, "edMenge", "abc");
+                    Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(f, "laInfo"));
+                    Umgebung.Scannen(f, "edMenge", "2");
+                    Umgebung.Feld<TextBox>(f, "edMenge").Text = "x";
+                    Umgebung.Klicken(f, "btSpeichern");
+                    Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(f, "laInfo"));
+                    Assert.Empty(oUmgebung.oServer.Daten.Auftraege);
+                    Umgebung.Feld<TextBox>(f, "edMenge").Text = "";
+                    Umgebung.Klicken(f, "btSpeichern");
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                })))
+                    Umgebung.Klicken(oForm, "btAddPosition");
+                Assert.Equal(2, oUmgebung.oServer.Daten.Auftraege.Single().Positionen.Single().Bewmenge);
+            }
+        }
+
+        [Fact]
+        public void Position_nach_geloeschter_Position_bekommt_eine_neue_Nummer()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fAuftrageingeben oForm = Umgebung.Oeffnen(new fAuftrageingeben());
+                Kunde(oForm, "10001");
+                Umgebung.Feld<ComboBox>(oForm, "cbRegister").SelectedIndex = 1;
+                using (new Dialoge(Dialoge.Formular<fAuftragsbewegungeingeben>(f =>
+                {
+                    foreach (string sMenge in new[] { "1", "2", "3", "4" })
+                    {
+                        if (sMenge == "4")
+                            using (new Dialoge(Dialoge.Meldung(DialogResult.Yes)))
+                                Umgebung.Klicken(f, "btLoeschen");
+                        Umgebung.Scannen(f, "edArtikel", "A100");
+                        Umgebung.Scannen(f, "edMenge", sMenge);
+                    }
+                    Umgebung.Klicken(f, "btSpeichern");
+                })))
+                    Umgebung.Klicken(oForm, "btAddPosition");
+                Assert.Equal(new[] { "2:2", "3:3", "4:4" },
+                             oUmgebung.oServer.Daten.Auftraege.Single().Positionen.Select(q => q.Bewposition + ":" + q.Bewmenge));
+            }
+        }
+
+        [Fact]
+        public void Inventur_nimmt_ohne_gueltigen_Inventurkode_weder_Artikel_noch_Stellplatz_an()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fInventar oForm = Umgebung.Oeffnen(new fInventar());
+                Umgebung.Scannen(oForm, "edArtikel", "A100");
+                Assert.Equal(PocketRalbeToTechnikText.InsertInventoryCode, Umgebung.Text(oForm, "laInfo"));
+                Umgebung.Scannen(oForm, "edInventarkode", "INV2025");
+                Umgebung.Scannen(oForm, "edArtikel", "A100");
+                Umgebung.Scannen(oForm, "edInventarkode", "XYZ");
+                foreach (string[] liScan in new[] { new[] { "edArtikel", "A100" }, new[] { "edStellplatz", "A0101" } })
+                {
+                    Umgebung.Feld<TextBox>(oForm, "laInfo").Text = "";
+                    Umgebung.Scannen(oForm, liScan[0], liScan[1]);
+                    Assert.Equal(PocketRalbeToTechnikText.InsertInventoryCode, Umgebung.Text(oForm, "laInfo"));
+                }
+                Assert.Empty(Inventar(oUmgebung, "INV2025").Zaehlungen);
+            }
+        }
+
+        [Fact]
         public void Inventur_mit_Stellplatz_zeigt_Sollmenge_und_bisher_gezaehlte_Menge()
         {
             using (Umgebung oUmgebung = new Umgebung())

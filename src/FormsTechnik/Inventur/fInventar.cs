@@ -392,6 +392,12 @@ namespace PocketRalbeToPDA
     private void edArtikel_KeyPress(object sender, KeyPressEventArgs e)
     {
       if (e.KeyChar != '\r') return;
+      if (oLagerinventar == null) {
+        edInventarkode.Focus();
+        laInfo.Text = PocketRalbeToTechnikText.InsertInventoryCode;
+        SetButtonState();
+        return;
+      }
       Pocket.RALNONO.Radix.StammdatenNS.Seriennummer oSerienummer;
       Pocket.RALNONO.Radix.IServiceResult oResult = PocketRalbeToTechnik.GetArtikelFromScan(edArtikel.Text, out oArtikel, out oSerienummer);
       if (!oResult.ResultOK || oResult.ResultWithWarning) {
@@ -526,6 +532,12 @@ namespace PocketRalbeToPDA
     {
       if (e.KeyChar != '\r') return;
       string sDepotID;
+      if (oLagerinventar == null) {
+        edInventarkode.Focus();
+        laInfo.Text = PocketRalbeToTechnikText.InsertInventoryCode;
+        SetButtonState();
+        return;
+      }
       if (oArtikel == null) {
         edArtikel.Focus();
         laInfo.Text = PocketRalbeToTechnikText.MissingArticle;

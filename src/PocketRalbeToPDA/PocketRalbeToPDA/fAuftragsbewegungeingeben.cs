@@ -149,7 +149,13 @@ namespace PocketRalbeToPDA
 
             if (!String.IsNullOrEmpty(edMenge.Text))
             {
-                var menge = Math.Round(Convert.ToDecimal(edMenge.Text), 2);
+                decimal eMenge;
+                if (!decimal.TryParse(edMenge.Text, out eMenge))
+                {
+                    laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+                    return;
+                }
+                var menge = Math.Round(eMenge, 2);
                 if (menge != 0)
                 {
                     MessageBox.Show(PocketRalbeToTechnikText.Save + " " + PocketRalbeToTechnikText.OrderPosition);
@@ -199,7 +205,13 @@ namespace PocketRalbeToPDA
                 return;
             }
 
-            var menge = Math.Round(Convert.ToDecimal(edMenge.Text), 2);
+            decimal eMenge;
+            if (!decimal.TryParse(edMenge.Text, out eMenge))
+            {
+                laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+                return;
+            }
+            var menge = Math.Round(eMenge, 2);
             if (menge == 0)
             {
                 laInfo.Text = PocketRalbeToTechnikText.ZeroQuantity2;
@@ -207,7 +219,7 @@ namespace PocketRalbeToPDA
             }
 
             var row = new VKAuftragbew();
-            row.Bewposition = liAuftragbewegungen.Count + 1;
+            row.Bewposition = liAuftragbewegungen.Count == 0 ? 1 : liAuftragbewegungen.Max(q => q.Bewposition) + 1;
             row.Artid = oArtikel.Artid;
             row.Beschreibung = oArtikel.Artsuchtext;
             row.Stplid = oStellplatz != null ? oStellplatz.Stplid : "";

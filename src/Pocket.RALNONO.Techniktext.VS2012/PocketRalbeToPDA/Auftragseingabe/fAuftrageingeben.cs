@@ -280,6 +280,7 @@ namespace PocketRalbeToPDA
             {
                 this.InitNewAuftrag();
             }
+            oFormArtikel.Dispose();
         }
         private void btSuchen_Click(object sender, EventArgs e)
         {
