@@ -49,8 +49,14 @@ namespace PocketRalbeToPDA
         {
             Pocket.RALNONO.Radix.LagerNS.ServiceResult oServiceResult;
             String sSNID;
+            double eMenge;
 
             if ((oKollonummern == null) || (oArtikel == null)) return;
+            if (!double.TryParse(edMenge.Text, out eMenge))
+            {
+                laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+                return;
+            }
             sSNID = "";
             if (oSeriennummer != null) sSNID = oSeriennummer.Snid;
             oServiceResult = Pocket.RALNONO.Radix.LagerProxy.Try(q => q.SetPalettennummmerArtikelMenge(
@@ -58,7 +64,7 @@ namespace PocketRalbeToPDA
                                                                         oArtikel.Artid,
                                                                         sSNID,
                                                                         "",
-                                                                        System.Convert.ToDouble(edMenge.Text),
+                                                                        eMenge,
                                                                         true));
             InitForm();
             if (oServiceResult.ResultOK) laInfo.Text = "Pallet salvato";
@@ -130,6 +136,13 @@ namespace PocketRalbeToPDA
                     {
                         laSN.Visible = true;
                         edSeriennummer.Visible = true;
+                    }
+                    else
+                    {
+                        laSN.Visible = false;
+                        edSeriennummer.Visible = false;
+                        edSeriennummer.Text = "";
+                        oSeriennummer = null;
                     }
                     // Restmenge holen
                     edRestmengeEM.Text = 0.ToString("g");

@@ -118,7 +118,13 @@ namespace PocketRalbeToPDA
 				}
 			}
 
-			var eMenge = Math.Round(System.Convert.ToDecimal(this.edMenge.Text), 2);
+			decimal eMenge;
+			if (!decimal.TryParse(this.edMenge.Text, out eMenge))
+			{
+				laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+				return;
+			}
+			eMenge = Math.Round(eMenge, 2);
 
 			if (eMenge == 0)
 				return;
@@ -314,6 +320,7 @@ namespace PocketRalbeToPDA
 					this.edArtikel.Focus();
 					this.laInfo.Text = PocketRalbeToTechnikText.MissingArticle;
 					this.edQuellstellplatz.Text = "";
+					return;
 				}
 
 				LagerNS.ServiceResult AggResult = LagerProxy.Try(q => q.GetStellplatz(this.edQuellstellplatz.Text, "", out this.oStellplatz_Quelle));
@@ -364,6 +371,12 @@ namespace PocketRalbeToPDA
 		{
 			if (e.KeyChar == (char)13)
 			{
+				if (this.oArtikel == null)
+				{
+					this.edArtikel.Focus();
+					this.laInfo.Text = PocketRalbeToTechnikText.MissingArticle;
+					return;
+				}
 				if (this.oStellplatz_Quelle == null)
 				{
 					this.laInfo.Text = PocketRalbeToTechnikText.MissingBeginStoringPos;
@@ -424,9 +437,9 @@ namespace PocketRalbeToPDA
 								this.oArtikel = this.oSeriennummer.Artikel;
 								this.edArtikel.Text = this.oSeriennummer.Artikel.Artkode.TrimEnd() + " - " + this.oSeriennummer.Artikel.Artsuchtext;
 							}
+						this.laInfo.Text = PocketRalbeToTechnikText.InsertBeginDepot;
+						this.edQuellstellplatz.Focus();
 					}
-					this.laInfo.Text = PocketRalbeToTechnikText.InsertBeginDepot;
-					this.edQuellstellplatz.Focus();
 				}
 				catch (Exception err)
 				{

@@ -72,6 +72,23 @@ namespace PocketRalbeToPDA.Tests
             }
         }
 
+
+        [Fact]
+        public void Zuordnung_mit_falscher_Menge_meldet_den_Fehler_und_behaelt_die_Palette()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fZuordnungArtikelPalette oForm = Umgebung.Oeffnen(new fZuordnungArtikelPalette());
+                Umgebung.Scannen(oForm, "edPalette", "1001");
+                Umgebung.Scannen(oForm, "edArtikel", "A100");
+                Umgebung.Feld<TextBox>(oForm, "edMenge").Text = "abc";
+                Umgebung.Klicken(oForm, "btZuordnen");
+                Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal("1001", Umgebung.Text(oForm, "edPalette"));
+                Assert.Equal("", Palette(oUmgebung, "1001").Artid);
+            }
+        }
+
         [Fact]
         public void Wareneingang_Palette_bucht_den_Wareneingang_und_stellt_die_Palette_ein()
         {
@@ -154,6 +171,22 @@ namespace PocketRalbeToPDA.Tests
                 Assert.StartsWith("Nicht genügend Bestand", Umgebung.Text(oForm, "laInfo"));
                 Assert.Equal(50, Menge(oUmgebung, "DEP-01", "STP-WE01", "ART-A200"));
                 Assert.Equal(1, Menge(oUmgebung, "DEP-01", "STP-WE01", "ART-S200", "SN-KS2"));
+            }
+        }
+
+
+        [Fact]
+        public void Wareneingang_Artikel_ohne_Menge_meldet_den_Fehler()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fUmbuchenWareneingangArtikel oForm = Umgebung.Oeffnen(new fUmbuchenWareneingangArtikel());
+                Umgebung.Scannen(oForm, "edArtikel", "A100");
+                Umgebung.Scannen(oForm, "edZielstellplatz", "C0101");
+                Umgebung.Feld<TextBox>(oForm, "edMenge").Text = "";
+                Umgebung.Klicken(oForm, "btBuchung");
+                Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal(300, Menge(oUmgebung, "DEP-01", "STP-WE01", "ART-A100"));
             }
         }
 
@@ -262,6 +295,28 @@ namespace PocketRalbeToPDA.Tests
             }
         }
 
+
+        [Fact]
+        public void Stellplatzumbuchung_ohne_Artikel_oder_ohne_Menge_meldet_den_Fehler()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fUmbuchenVarStellplatz oForm = Umgebung.Oeffnen(new fUmbuchenVarStellplatz());
+                Umgebung.Scannen(oForm, "edArtikel", "A200");
+                Umgebung.Scannen(oForm, "edQuellstellplatz", "A0201");
+                Umgebung.Scannen(oForm, "edArtikel", "X9");
+                Umgebung.Scannen(oForm, "edZielstellplatz", "B0201");
+                Assert.Equal(PocketRalbeToTechnikText.MissingArticle, Umgebung.Text(oForm, "laInfo"));
+
+                Umgebung.Scannen(oForm, "edArtikel", "A200");
+                Umgebung.Scannen(oForm, "edZielstellplatz", "B0201");
+                Umgebung.Feld<TextBox>(oForm, "edMenge").Text = "abc";
+                Umgebung.Klicken(oForm, "btBuchung");
+                Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal(120, Menge(oUmgebung, "DEP-01", "STP-A0201", "ART-A200"));
+            }
+        }
+
         [Fact]
         public void Automatische_Stellplatzumbuchung_aus_dem_IU_Etikett()
         {
@@ -331,6 +386,28 @@ namespace PocketRalbeToPDA.Tests
                 Assert.StartsWith("Nicht genügend Bestand", Umgebung.Text(oForm, "laInfo"));
                 Assert.Equal(400, Menge(oUmgebung, "DEP-01", "STP-A0102", "ART-A100"));
                 Assert.Equal(0, Menge(oUmgebung, "DEP-01", "STP-C0101", "ART-A100"));
+            }
+        }
+
+
+        [Fact]
+        public void Depotumbuchung_ohne_Menge_und_mit_neuem_Quelldepot()
+        {
+            using (Umgebung oUmgebung = new Umgebung())
+            {
+                fUmbuchenDepot oForm = Umgebung.Oeffnen(new fUmbuchenDepot());
+                Umgebung.Scannen(oForm, "edArtikel", "A100");
+                Umgebung.Scannen(oForm, "edQuelldepot", "01");
+                Umgebung.Scannen(oForm, "edQuellstellplatz", "A0101");
+                Umgebung.Scannen(oForm, "edZieldepot", "02");
+                Assert.Equal("", Umgebung.Text(oForm, "edMenge"));
+                Umgebung.Klicken(oForm, "btBuchung");
+                Assert.Equal(PocketRalbeToTechnikText.QuantityConvertError, Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal(500, Menge(oUmgebung, "DEP-01", "STP-A0101", "ART-A100"));
+
+                // a location of depot 01 does not stay with depot 02
+                Umgebung.Scannen(oForm, "edQuelldepot", "02");
+                Assert.Equal("", Umgebung.Text(oForm, "edQuellstellplatz"));
             }
         }
 

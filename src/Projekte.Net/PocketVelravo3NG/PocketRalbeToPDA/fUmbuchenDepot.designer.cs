@@ -73,7 +73,14 @@ namespace PocketRalbeToPDA
                 this.laInfo.Text = PocketRalbeToTechnikText.InsertSN;
                 return;
             }
-            decimal eMenge = Math.Round(Convert.ToDecimal(this.edMenge.Text), 2);
+            decimal eMenge;
+            if (!decimal.TryParse(this.edMenge.Text, out eMenge))
+            {
+                this.laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+                this.edMenge.Focus();
+                return;
+            }
+            eMenge = Math.Round(eMenge, 2);
             if (eMenge != 0M)
             {
                 if (this.oDepot_Ziel.Depotid == this.oDepot_Quelle.Depotid)
@@ -193,6 +200,8 @@ namespace PocketRalbeToPDA
                 }
                 else
                 {
+                    this.oStellplatz_Quelle = null;
+                    this.edQuellstellplatz.Text = "";
                     LagerNS.ServiceResult result = LagerProxy.Try((LagerService q) => q.GetDepot(this.edQuelldepot.Text, out this.oDepot_Quelle));
                     if (result.ResultOK)
                     {
@@ -322,9 +331,9 @@ namespace PocketRalbeToPDA
                                 this.edArtikel.Text = this.oSeriennummer.Artikel.Artkode.TrimEnd(new char[0]) + " - " + this.oSeriennummer.Artikel.Artsuchtext;
                             }
                         }
+                        this.laInfo.Text = PocketRalbeToTechnikText.InsertBeginDepot;
+                        this.edQuelldepot.Focus();
                     }
-                    this.laInfo.Text = PocketRalbeToTechnikText.InsertBeginDepot;
-                    this.edQuelldepot.Focus();
                 }
                 catch (Exception exception)
                 {
@@ -355,6 +364,8 @@ namespace PocketRalbeToPDA
                 }
                 else
                 {
+                    this.oStellplatz_Ziel = null;
+                    this.edZielstellplatz.Text = "";
                     LagerNS.ServiceResult result = LagerProxy.Try((LagerService q) => q.GetDepot(this.edZieldepot.Text, out this.oDepot_Ziel));
                     if (result.ResultOK)
                     {

@@ -86,7 +86,13 @@ namespace PocketRalbeToPDA
             if (this.oArtikel == null || this.oStellplatz_Quelle == null || this.oStellplatz_Ziel == null) return;
             if (this.oArtikel != null) if (oArtikel.Artseriennummer == 1 && this.oSeriennummer == null) { this.laInfo.Text = PocketRalbeToTechnikText.InsertSN; return; }
 
-            decimal eMenge = Math.Round(Convert.ToDecimal(this.edMenge.Text), 2);
+            decimal eMenge;
+            if (!decimal.TryParse(this.edMenge.Text, out eMenge))
+            {
+                this.laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
+                return;
+            }
+            eMenge = Math.Round(eMenge, 2);
             if (eMenge == 0) return;
 
             Cursor.Current = Cursors.WaitCursor;
@@ -271,9 +277,9 @@ namespace PocketRalbeToPDA
                                 this.oArtikel = oSeriennummer.Artikel;
                                 this.edArtikel.Text = oSeriennummer.Artikel.Artkode.TrimEnd(null) + " - " + oSeriennummer.Artikel.Artsuchtext;
                             }
+                        this.laInfo.Text = PocketRalbeToTechnikText.InsertEndStoringPos;
+                        edZielstellplatz.Focus();
                     }
-                    this.laInfo.Text = PocketRalbeToTechnikText.InsertEndStoringPos;
-                    edZielstellplatz.Focus();
 
                 }
                 catch (Exception exc)
