@@ -70,7 +70,7 @@ namespace PocketRalbeToPDA
             InitForm();
             SetButtonState();
 
-            Text = PocketRalbeToTechnikText.TransferIncomingMerchandisePallet;
+            Text = iFormularArt == 1 ? PocketRalbeToTechnikText.TransferIncomingMerchandise : PocketRalbeToTechnikText.TransferIncomingMerchandisePallet;
         }
 
         private void edPalette_KeyPress(object sender, KeyPressEventArgs e)

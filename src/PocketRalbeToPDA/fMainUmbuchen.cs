@@ -127,30 +127,35 @@ namespace PocketRalbeToPDA
         {
             fUmbuchungWareneingangPalette oForm = new fUmbuchungWareneingangPalette(2);
             oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btUmbuchenVarStellplatz_Click(object sender, System.EventArgs e)
         {
             fUmbuchenVarStellplatz oForm = new fUmbuchenVarStellplatz();
             oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btUmbuchenFixerStellplatz_Click(object sender, System.EventArgs e)
         {
             fUmbuchenFixerStellplatz oForm = new fUmbuchenFixerStellplatz();
             oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btUmbuchenDepot_Click(object sender, System.EventArgs e)
         {
             fUmbuchenDepot oForm = new fUmbuchenDepot();
             oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btUmbuchungVKLFS_Click(object sender, System.EventArgs e)
         {
             fUmbuchungVKLFS oForm = new fUmbuchungVKLFS();
             oForm.ShowDialog();
+            oForm.Dispose();
         }
     }
 }
