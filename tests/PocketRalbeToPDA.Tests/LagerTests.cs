@@ -72,7 +72,6 @@ namespace PocketRalbeToPDA.Tests
             }
         }
 
-
         [Fact]
         public void Zuordnung_mit_falscher_Menge_meldet_den_Fehler_und_behaelt_die_Palette()
         {
@@ -173,7 +172,6 @@ namespace PocketRalbeToPDA.Tests
                 Assert.Equal(1, Menge(oUmgebung, "DEP-01", "STP-WE01", "ART-S200", "SN-KS2"));
             }
         }
-
 
         [Fact]
         public void Wareneingang_Artikel_ohne_Menge_meldet_den_Fehler()
@@ -295,7 +293,6 @@ namespace PocketRalbeToPDA.Tests
             }
         }
 
-
         [Fact]
         public void Stellplatzumbuchung_ohne_Artikel_oder_ohne_Menge_meldet_den_Fehler()
         {
@@ -388,7 +385,6 @@ namespace PocketRalbeToPDA.Tests
                 Assert.Equal(0, Menge(oUmgebung, "DEP-01", "STP-C0101", "ART-A100"));
             }
         }
-
 
         [Fact]
         public void Depotumbuchung_ohne_Menge_und_mit_neuem_Quelldepot()
