@@ -149,13 +149,13 @@ namespace PocketRalbeToPDA
 
             if (!String.IsNullOrEmpty(edMenge.Text))
             {
-                decimal eMenge;
-                if (!decimal.TryParse(edMenge.Text, out eMenge))
+                decimal menge;
+                if (!decimal.TryParse(edMenge.Text, out menge))
                 {
                     laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
                     return;
                 }
-                var menge = Math.Round(eMenge, 2);
+                menge = Math.Round(menge, 2);
                 if (menge != 0)
                 {
                     MessageBox.Show(PocketRalbeToTechnikText.Save + " " + PocketRalbeToTechnikText.OrderPosition);
@@ -205,13 +205,13 @@ namespace PocketRalbeToPDA
                 return;
             }
 
-            decimal eMenge;
-            if (!decimal.TryParse(edMenge.Text, out eMenge))
+            decimal menge;
+            if (!decimal.TryParse(edMenge.Text, out menge))
             {
                 laInfo.Text = PocketRalbeToTechnikText.QuantityConvertError;
                 return;
             }
-            var menge = Math.Round(eMenge, 2);
+            menge = Math.Round(menge, 2);
             if (menge == 0)
             {
                 laInfo.Text = PocketRalbeToTechnikText.ZeroQuantity2;
