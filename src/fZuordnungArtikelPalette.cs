@@ -256,6 +256,14 @@ namespace PocketRalbeToPDA
                                 edArtikel.Text = oSeriennummer.Artikel.Artkode.TrimEnd() + " - " +
                                                  oSeriennummer.Artikel.Artsuchtext;
                             }
+                            else
+                            {
+                                laInfo.Text = PocketRalbeToTechnikText.MissingArticle;
+                                edSeriennummer.Text = "";
+                                oSeriennummer = null;
+                                edArtikel.Focus();
+                                return;
+                            }
                         }
                         // Restmenge holen
                         double eMenge = 0.0;

@@ -61,6 +61,11 @@ namespace PocketRalbeToPDA.Tests
                 Assert.Equal("", Palette(oUmgebung, "2001").Artid);
 
                 Umgebung.Scannen(oForm, "edPalette", "1001");
+                // a serial number that belongs to no article, scanned before the article, asks for the article
+                oUmgebung.oServer.Daten.Seriennummern.Add(new RadixServer.Seriennummer { Snid = "SN-OA1", Snseriennummer = "OA0001", Artid = "" });
+                Umgebung.Scannen(oForm, "edSeriennummer", "OA0001");
+                Assert.Equal(PocketRalbeToTechnikText.MissingArticle, Umgebung.Text(oForm, "laInfo"));
+                Assert.Equal("", Umgebung.Text(oForm, "edSeriennummer"));
                 Umgebung.Scannen(oForm, "edArtikel", "S200");
                 Assert.Equal(PocketRalbeToTechnikText.InsertSN, Umgebung.Text(oForm, "laInfo"));
                 Umgebung.Scannen(oForm, "edSeriennummer", "ks0002");

@@ -162,6 +162,7 @@ namespace PocketRalbeToPDA
                     return;
                 }
             }
+            var liBeschreibungen = liAuftragbewegungen.Select(q => new { q.Beschreibung, q.Zusatzbeschreibung }).ToList();
             foreach (var row in liAuftragbewegungen)
             {
                 row.Beschreibung = "";
@@ -174,6 +175,11 @@ namespace PocketRalbeToPDA
                 ref oAuftragCreated));
             if (!r.ResultOK)
             {
+                for (int i = 0; i < liBeschreibungen.Count; i++)
+                {
+                    liAuftragbewegungen[i].Beschreibung = liBeschreibungen[i].Beschreibung;
+                    liAuftragbewegungen[i].Zusatzbeschreibung = liBeschreibungen[i].Zusatzbeschreibung;
+                }
                 laInfo.Text = Common.GetErrorFromServiceResult(r, PocketRalbeToTechnik.getSprache());
                 MessageBox.Show(PocketRalbeToTechnikText.ErrorOrder);
             }
