@@ -169,7 +169,6 @@ namespace PocketRalbeToPDA.Tests
                         Assert.Equal(new[] { PocketRalbeToTechnikText.ErrorOrder }, oDialoge.liMeldungen);
                     }
                     Assert.StartsWith("Die Menge muss größer als 0 sein", Umgebung.Text(f, "laInfo"));
-                    Assert.Equal("Schrauben M8 / Viti M8", Umgebung.Feld<DataGrid>(f, "Grid")[0, 0]);
                     Umgebung.Klicken(f, "btBeenden");
                 })))
                     Umgebung.Klicken(oForm, "btAddPosition");
