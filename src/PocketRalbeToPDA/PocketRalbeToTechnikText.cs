@@ -15,13 +15,13 @@ namespace PocketRalbeToPDA {
             ,Article
             ,SerialNumber
             ,ConsignmentQuant
-            ,ConsigedQuant
+            ,ConsignedQuant
             ,StoringPositionQuant
             ,Quantity
             ,QuantityRoundedNext
             ,SaveTransaction
             ,Differenz
-            ,ScanPackiglist
+            ,ScanPackinglist
             ,InternalError
             ,End
             ,ScanStoringPosition
@@ -29,14 +29,14 @@ namespace PocketRalbeToPDA {
             ,ScanSerialNr
             ,ScanSerialNr1
             ,WrongArticle1
-            ,SNMissmatch
+            ,SNMismatch
             ,ReservationSN
             ,InsertQuantity
-            ,ScanPackiglistBefore
+            ,ScanPackinglistBefore
             ,ScanStoringPositionBefore
             ,BlockedArticle
             ,WrongArticle2
-            ,StoringPositionMissmatch
+            ,StoringPositionMismatch
             ,CompleteAllFields
             ,ScanArticleSN
             ,QuantityBigger1
@@ -55,7 +55,7 @@ namespace PocketRalbeToPDA {
             ,MissingArticle
             ,InsertArticle
             ,DataSaved
-            ,InvetoryCode
+            ,InventoryCode
             ,Date
             ,RemainingQuantity
             ,SerialNumberSums
@@ -152,12 +152,12 @@ namespace PocketRalbeToPDA {
 
         #region Public methods
 
-        #region Initializiation
+        #region Initialization
         /// <summary>
         /// Initialize texts
         /// </summary>
-        public override void Initializiation(string inLanguage) {
-            base.Initializiation(inLanguage);
+        public override void Initialization(string inLanguage) {
+            base.Initialization(inLanguage);
             if (inLanguage == "DE") {
                 SelectRegister = "Regiser auswählen";
                 Consignment = "Kommissionierung";
@@ -166,28 +166,28 @@ namespace PocketRalbeToPDA {
                 Article = "Artikel";
                 SerialNumber = "Seriennr";
                 ConsignmentQuant = "Menge zu Komm.";
-                ConsigedQuant = "Komm.";
+                ConsignedQuant = "Komm.";
                 StoringPositionQuant = "Menge Stellp.";
                 Quantity = "Menge";
                 QuantityRoundedNext = "Menge wurde laut Artikelmasseinheit gerundet. {0} -> {1} Trotzdem weiter?";
                 SaveTransaction = "Speichern Bewegung";
                 Differenz = "Menge <> Menge Ladeliste. Weiter?";
                 InternalError = "Interner Fehler...";
-                ScanPackiglist = "Scan Ladeliste";
+                ScanPackinglist = "Scan Ladeliste";
                 End = "Ende";                
                 ScanStoringPosition = "Stellplatz scannen";
                 ScanArticle = "Artikel scannen";
                 ScanSerialNr1 = "SN scannen";
                 ScanSerialNr = "Seriennummer scannen";
                 WrongArticle1 = "Falscher Artikel gescannt";
-                SNMissmatch = "SN stimmt nicht mit Auftrag überein!";
+                SNMismatch = "SN stimmt nicht mit Auftrag überein!";
                 ReservationSN = "SN bereits reserviert (anderer Auftrag)";
                 InsertQuantity = "Menge eingeben";
-                ScanPackiglistBefore = "Vorher Ladeliste scannen";
+                ScanPackinglistBefore = "Vorher Ladeliste scannen";
                 ScanStoringPositionBefore = "Vorher Stellplatz scannen";
                 BlockedArticle = "Artikel blockiert!";
                 WrongArticle2 = "Falscher Artikel";
-                StoringPositionMissmatch = "Stellplatz stimmt nicht überein. Weiter?";
+                StoringPositionMismatch = "Stellplatz stimmt nicht überein. Weiter?";
                 CompleteAllFields = "Alle Felder ausfüllen";
                 ScanArticleSN = "Seriennummer des Artikels scannen";
                 QuantityBigger1 = "Menge > Menge von Ladeliste. Trotzdem weiter?";
@@ -206,7 +206,7 @@ namespace PocketRalbeToPDA {
                 MissingArticle = "Fehlende Artikel";
                 InsertArticle = "Artikel eingeben";
                 DataSaved = "Daten erfolgreich gespeichert";
-                InvetoryCode = "Inventur kode";
+                InventoryCode = "Inventur kode";
                 Date = "Datum";
                 RemainingQuantity = "Restposten";
                 SerialNumberSums = "Sum. SN";
@@ -308,28 +308,28 @@ namespace PocketRalbeToPDA {
                 Article = "Articolo";
                 SerialNumber = "Seriale";
                 ConsignmentQuant = "Quantità da comm.";
-                ConsigedQuant = "Comm.";
+                ConsignedQuant = "Comm.";
                 StoringPositionQuant = "Quantità ubic.";
                 Quantity = "Quantità";
                 QuantityRoundedNext = "La quantità è stata arrotondata secondo l'unità di misura dell'articolo. {0} -> {1} Continua?";
                 SaveTransaction = "Salvare movimento";
                 Differenz = "Quantità <> Quantità packinglist. Avanti?";
                 InternalError = "Errore interno...";
-                ScanPackiglist = "Scan Packinglist";
+                ScanPackinglist = "Scan Packinglist";
                 End = "Fine";
                 ScanStoringPosition = "Scan ubicazione";
                 ScanArticle = "Scan articolo";
                 ScanSerialNr1 = "Scan SN";
                 ScanSerialNr = "Scan numero di serie";
                 WrongArticle1 = "Scansionato articolo sbagliato";
-                SNMissmatch = "SN non corrispondente all'ordine!";
+                SNMismatch = "SN non corrispondente all'ordine!";
                 ReservationSN = "SN già riservato (per altro ordine)";
                 InsertQuantity = "Inserire quantità";
-                ScanPackiglistBefore = "Eseguire scan packinglist";
+                ScanPackinglistBefore = "Eseguire scan packinglist";
                 ScanStoringPositionBefore = "Eseguire scan ubicazione";
                 BlockedArticle = "Articolo bloccato!";
                 WrongArticle2 = "Articolo sbagliato!";
-                StoringPositionMissmatch = "Ubicazione non corrispondente all'ordine. Continuare?";
+                StoringPositionMismatch = "Ubicazione non corrispondente all'ordine. Continuare?";
                 CompleteAllFields = "Compilare tutti i campi";
                 ScanArticleSN = "Scan SN dell'articolo";
                 QuantityBigger1 = "Quantità > quantità packinglist. Continuare?";
@@ -348,7 +348,7 @@ namespace PocketRalbeToPDA {
                 MissingArticle = "Articolo mancante";
                 InsertArticle = "Inserire articolo";
                 DataSaved = "Salvataggio dati ok";
-                InvetoryCode = "Cod.inventario";
+                InventoryCode = "Cod.inventario";
                 Date = "Data";
                 RemainingQuantity = "Residua";
                 SerialNumberSums = "Tot. SN";
@@ -450,28 +450,28 @@ namespace PocketRalbeToPDA {
                 Article = "Article";
                 SerialNumber = "Serial nr.";
                 ConsignmentQuant = "Quantity to cons.";
-                ConsigedQuant = "Cons.";
+                ConsignedQuant = "Cons.";
                 StoringPositionQuant = "Quantity storing pos.";
                 Quantity = "Quantity";
                 QuantityRoundedNext = "Quantity was rounded according to the article unit of measure. {0} -> {1} Go on anyway?";
                 SaveTransaction = "Save transaction";
                 Differenz = "Quantity <> Packinglist quantity. Go on?";
                 InternalError = "Internal error...";
-                ScanPackiglist = "Scan Packinglist";
+                ScanPackinglist = "Scan Packinglist";
                 End = "End";
                 ScanStoringPosition = "Scan storing pos.";
                 ScanArticle = "Scan article";
                 ScanSerialNr1 = "Scan SN";
                 ScanSerialNr = "Scan serial number";
                 WrongArticle1 = "Wrong article scanned";
-                SNMissmatch = "SN does not match order!";
+                SNMismatch = "SN does not match order!";
                 ReservationSN = "SN already reserved (other order)";
                 InsertQuantity = "Enter quantity";
-                ScanPackiglistBefore = "Before scan packinglist";
+                ScanPackinglistBefore = "Before scan packinglist";
                 ScanStoringPositionBefore = "Before scan storing pos.";
                 BlockedArticle = "Blocked article!";
                 WrongArticle2 = "Wrong article!";
-                StoringPositionMissmatch = "Storing pos. does not match order. Go on?";
+                StoringPositionMismatch = "Storing pos. does not match order. Go on?";
                 CompleteAllFields = "Fill in all fields";
                 ScanArticleSN = "Scan article serial nr.";
                 QuantityBigger1 = "Quantity > packinglist quantity. Go on anyway?";
@@ -490,7 +490,7 @@ namespace PocketRalbeToPDA {
                 MissingArticle = "Missing article";
                 InsertArticle = "Enter article";
                 DataSaved = "Data saved correctly";
-                InvetoryCode = "Inventory code";
+                InventoryCode = "Inventory code";
                 Date = "Date";
                 RemainingQuantity = "Remaining";
                 SerialNumberSums = "Sum SN";

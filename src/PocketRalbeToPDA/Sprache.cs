@@ -16,7 +16,7 @@ namespace PocketRalbeToPDA
         public static string Menu;
         public static string Language;
         
-        public virtual void Initializiation(string inLanguage)
+        public virtual void Initialization(string inLanguage)
         {
             if (inLanguage == "DE")
             {

@@ -89,12 +89,12 @@ namespace PocketRalbeToPDA
 
 		private void btColli_Click(object sender, System.EventArgs e)
 		{
-			int iAnzahKolli = 0;
+			int iAnzahlKolli = 0;
 			if ( !string.IsNullOrEmpty(edAnzahlKolli.Text) )
-				if ( Convert.ToInt32(edAnzahlKolli.Text) > 0 ) iAnzahKolli = Convert.ToInt32(edAnzahlKolli.Text);
+				if ( Convert.ToInt32(edAnzahlKolli.Text) > 0 ) iAnzahlKolli = Convert.ToInt32(edAnzahlKolli.Text);
 			
-			iAnzahKolli += 1;
-			edAnzahlKolli.Text = iAnzahKolli.ToString("g");
+			iAnzahlKolli += 1;
+			edAnzahlKolli.Text = iAnzahlKolli.ToString("g");
 		}
 
 		private void btClose_Click(object sender, System.EventArgs e)
@@ -104,7 +104,7 @@ namespace PocketRalbeToPDA
 				if (Grid.CurrentRowIndex == -1 && Grid.VisibleRowCount > 0)
 						laInfo.Text = "Scegliere Registro";
 
-				if ( SetGewichtEtikettenKolliPallette() )
+				if ( SetGewichtEtikettenKolliPalette() )
 				{
 					if ( CreateDocument() ) 
 					{
@@ -125,7 +125,7 @@ namespace PocketRalbeToPDA
 				if (Grid.CurrentRowIndex == -1 && Grid.VisibleRowCount > 0)
 						laInfo.Text = "Scegliere Registro";
 
-				if ( SetGewichtEtikettenKolliPallette() )
+				if ( SetGewichtEtikettenKolliPalette() )
 				{
 					int iAnzahlKolli = 0;
 					if ( !string.IsNullOrEmpty(edAnzahlKolli.Text) )
@@ -162,13 +162,13 @@ namespace PocketRalbeToPDA
 			else laInfo.Text = "Packinglist non trovata";
 		}
 
-		private bool SetGewichtEtikettenKolliPallette()
+		private bool SetGewichtEtikettenKolliPalette()
 		{
 			bool bResult = true;
 
-			int iAnzahKolli = 0;
+			int iAnzahlKolli = 0;
 			if ( !string.IsNullOrEmpty(edAnzahlKolli.Text) )
-				if ( Convert.ToInt32(edAnzahlKolli.Text) > 0 ) iAnzahKolli = Convert.ToInt32(edAnzahlKolli.Text);
+				if ( Convert.ToInt32(edAnzahlKolli.Text) > 0 ) iAnzahlKolli = Convert.ToInt32(edAnzahlKolli.Text);
 
 			int iAnzahletiketten = 0;
 			if ( !string.IsNullOrEmpty(edAnzahlEtiketten.Text) )
@@ -192,15 +192,15 @@ namespace PocketRalbeToPDA
 				}
 			}			
 			
-			if ( (iAnzahKolli > 0 || iAnzahletiketten > 0 || eGewicht > 0 ) )
+			if ( (iAnzahlKolli > 0 || iAnzahletiketten > 0 || eGewicht > 0 ) )
 			{
 				var user = PocketRalbeToTechnik.GetUserContextBenutzer();
 				BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "SetLieferscheineGewichtKolli", 
-					string.Format("vklfsid:{0} - kolli:{1} - etiketten:{2} - gewicht:{3} - paletten:{4}",  oLadeliste.VklfsID, iAnzahKolli, iAnzahletiketten, eGewicht, 0)));
+					string.Format("vklfsid:{0} - kolli:{1} - etiketten:{2} - gewicht:{3} - paletten:{4}",  oLadeliste.VklfsID, iAnzahlKolli, iAnzahletiketten, eGewicht, 0)));
 
 				ServiceResult oResult = VerkaufProxy.Try(q => q.SetLieferscheineGewichtKolli(
 					oLadeliste.VklfsID, 
-					iAnzahKolli, true, 
+					iAnzahlKolli, true, 
 					iAnzahletiketten, true, 
 					eGewicht, true, 
 					0, true));
@@ -233,7 +233,7 @@ namespace PocketRalbeToPDA
 				BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "CreateVKDocumentFromLadelisteWithDruckernummer", 
 					string.Format("vklfsid:{0} - Fakschabid:{1} - Verpackungsart:{2} - Druckernummer:{3}", oLadeliste.VklfsID, oFakturierschablone.Fakschabid, cbVerpackungsart.Text, PocketRalbeToTechnik.Settings.Druckernummer)));
 				
-				ServiceResult oResult = VerkaufProxy.Try(q => q.CreateVKDocumentFromLadelisteWithDruckernummer(oLadeliste.VklfsID, oFakturierschablone.Fakschabid, cbVerpackungsart.Text, (int)PocketRalbeToTechnik.Settings.Druckernummer, true, PocketRalbeToTechnik.GetUserContextVerkauf()));
+				ServiceResult oResult = VerkaufProxy.Try(q => q.CreateVKDocumentFromLadelisteWithDruckernummer(oLadeliste.VklfsID, oFakturierschablone.Fakschabid, cbVerpackungsart.Text, PocketRalbeToTechnik.Settings.Druckernummer, true, PocketRalbeToTechnik.GetUserContextVerkauf()));
 				if (!oResult.ResultOK)
 				{
 					laInfo.Text = Common.GetErrorFromServiceResult(oResult, PocketRalbeToTechnik.getSprache());
@@ -253,10 +253,10 @@ namespace PocketRalbeToPDA
 				BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "SetLadelisteVerpackung", 
 					string.Format("dokid:{0} - Verpackungsart:{1}", oLadeliste.DokID, cbVerpackungsart.Text)));
 
-				ServiceResult oResults =  VerkaufProxy.Try(q => q.SetLadelisteVerpackung(oLadeliste.DokID, cbVerpackungsart.Text, PocketRalbeToTechnik.GetUserContextVerkauf()));
-				if (!oResults.ResultOK)
+				ServiceResult oResult =  VerkaufProxy.Try(q => q.SetLadelisteVerpackung(oLadeliste.DokID, cbVerpackungsart.Text, PocketRalbeToTechnik.GetUserContextVerkauf()));
+				if (!oResult.ResultOK)
 				{
-					laInfo.Text = Common.GetErrorFromServiceResult(oResults, PocketRalbeToTechnik.getSprache());
+					laInfo.Text = Common.GetErrorFromServiceResult(oResult, PocketRalbeToTechnik.getSprache());
 					return false;
 				}
 			}

@@ -21,10 +21,10 @@ namespace PocketRalbeToPDA
         private System.Windows.Forms.Button btColli;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.ComboBox cbVerpackungsart;
-        private System.Windows.Forms.Button btPallettEPAL;
+        private System.Windows.Forms.Button btPaletteEPAL;
         private System.Windows.Forms.TextBox edAnzahlPaletteEPAL;
         private System.Windows.Forms.Label laPaletteEPAL;
-        private System.Windows.Forms.Button btAnzahPaletteEinweg;
+        private System.Windows.Forms.Button btAnzahlPaletteEinweg;
         private System.Windows.Forms.TextBox edAnzahlPaletteEinweg;
         private System.Windows.Forms.Label laPaletteEinweg;
         private System.ComponentModel.IContainer components = null;
@@ -53,10 +53,10 @@ namespace PocketRalbeToPDA
             this.btColli = new System.Windows.Forms.Button();
             this.label4 = new System.Windows.Forms.Label();
             this.cbVerpackungsart = new System.Windows.Forms.ComboBox();
-            this.btPallettEPAL = new System.Windows.Forms.Button();
+            this.btPaletteEPAL = new System.Windows.Forms.Button();
             this.edAnzahlPaletteEPAL = new System.Windows.Forms.TextBox();
             this.laPaletteEPAL = new System.Windows.Forms.Label();
-            this.btAnzahPaletteEinweg = new System.Windows.Forms.Button();
+            this.btAnzahlPaletteEinweg = new System.Windows.Forms.Button();
             this.edAnzahlPaletteEinweg = new System.Windows.Forms.TextBox();
             this.laPaletteEinweg = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -152,14 +152,14 @@ namespace PocketRalbeToPDA
             this.cbVerpackungsart.Size = new System.Drawing.Size(562, 23);
             this.cbVerpackungsart.TabIndex = 87;
             // 
-            // btPallettEPAL
+            // btPaletteEPAL
             // 
-            this.btPallettEPAL.Location = new System.Drawing.Point(170, 56);
-            this.btPallettEPAL.Name = "btPallettEPAL";
-            this.btPallettEPAL.Size = new System.Drawing.Size(51, 23);
-            this.btPallettEPAL.TabIndex = 94;
-            this.btPallettEPAL.Text = "+";
-            this.btPallettEPAL.Click += new System.EventHandler(this.btPallettEPAL_Click);
+            this.btPaletteEPAL.Location = new System.Drawing.Point(170, 56);
+            this.btPaletteEPAL.Name = "btPaletteEPAL";
+            this.btPaletteEPAL.Size = new System.Drawing.Size(51, 23);
+            this.btPaletteEPAL.TabIndex = 94;
+            this.btPaletteEPAL.Text = "+";
+            this.btPaletteEPAL.Click += new System.EventHandler(this.btPaletteEPAL_Click);
             // 
             // edAnzahlPaletteEPAL
             // 
@@ -178,14 +178,14 @@ namespace PocketRalbeToPDA
             this.laPaletteEPAL.Size = new System.Drawing.Size(121, 18);
             this.laPaletteEPAL.Text = "Qtà EPAL";
             // 
-            // btAnzahPaletteEinweg
+            // btAnzahlPaletteEinweg
             // 
-            this.btAnzahPaletteEinweg.Location = new System.Drawing.Point(170, 85);
-            this.btAnzahPaletteEinweg.Name = "btAnzahPaletteEinweg";
-            this.btAnzahPaletteEinweg.Size = new System.Drawing.Size(51, 23);
-            this.btAnzahPaletteEinweg.TabIndex = 101;
-            this.btAnzahPaletteEinweg.Text = "+";
-            this.btAnzahPaletteEinweg.Click += new System.EventHandler(this.btAnzahPaletteEinweg_Click);
+            this.btAnzahlPaletteEinweg.Location = new System.Drawing.Point(170, 85);
+            this.btAnzahlPaletteEinweg.Name = "btAnzahlPaletteEinweg";
+            this.btAnzahlPaletteEinweg.Size = new System.Drawing.Size(51, 23);
+            this.btAnzahlPaletteEinweg.TabIndex = 101;
+            this.btAnzahlPaletteEinweg.Text = "+";
+            this.btAnzahlPaletteEinweg.Click += new System.EventHandler(this.btAnzahlPaletteEinweg_Click);
             // 
             // edAnzahlPaletteEinweg
             // 
@@ -210,10 +210,10 @@ namespace PocketRalbeToPDA
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(638, 455);
-            this.Controls.Add(this.btAnzahPaletteEinweg);
+            this.Controls.Add(this.btAnzahlPaletteEinweg);
             this.Controls.Add(this.edAnzahlPaletteEinweg);
             this.Controls.Add(this.laPaletteEinweg);
-            this.Controls.Add(this.btPallettEPAL);
+            this.Controls.Add(this.btPaletteEPAL);
             this.Controls.Add(this.edAnzahlPaletteEPAL);
             this.Controls.Add(this.laPaletteEPAL);
             this.Controls.Add(this.cbVerpackungsart);
@@ -231,7 +231,7 @@ namespace PocketRalbeToPDA
             this.Name = "fAdressetikettedruckenHotel";
             this.Text = "Stampa etichette";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.fAdressetikettedrucken_Load);
+            this.Load += new System.EventHandler(this.fAdressetikettedruckenHotel_Load);
             this.ResumeLayout(false);
         }
 
@@ -281,7 +281,7 @@ namespace PocketRalbeToPDA
         {
             if(oLadeliste != null)
             {
-                if (!SetGewichtEtikettenKolliPallette())
+                if (!SetGewichtEtikettenKolliPalette())
                     return;
 
                 if (SetVerpackung())
@@ -293,7 +293,7 @@ namespace PocketRalbeToPDA
         {
             if (oLadeliste != null)
             {
-                if (SetGewichtEtikettenKolliPallette())
+                if (SetGewichtEtikettenKolliPalette())
                 {
                     int iAnzahlKolli = 0;
 
@@ -324,7 +324,7 @@ namespace PocketRalbeToPDA
                 laInfo.Text = "Packinglist non trovata";
         }
 
-        private bool SetGewichtEtikettenKolliPallette()
+        private bool SetGewichtEtikettenKolliPalette()
         {
             var erg = true;
 
@@ -370,11 +370,10 @@ namespace PocketRalbeToPDA
 
             if ((iAnzahlKolli > 0) || (eGewicht > 0))
             {
-                Pocket.RALNONO.Radix.BenutzerNS.ServiceResult srDummy;
                 var user = PocketRalbeToTechnik.GetUserContextBenutzer();
                 if (iAnzahlpaletteEPAL > 0 || iAnzahlpaletteEinweg > 0 || iAnzahlpaletteEinzeln > 0)
                 {
-                    srDummy = Pocket.RALNONO.Radix.BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "SetLieferscheinPalettendaten", string.Format("vklfsid:{0} - kolli:{1} - EPAl:{2} - PAL.LEG.:{3} - SFUSI:{4}", oLadeliste.VklfsID, iAnzahlKolli, iAnzahlpaletteEPAL, iAnzahlpaletteEinweg, iAnzahlpaletteEinzeln)));
+                    Pocket.RALNONO.Radix.BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "SetLieferscheinPalettendaten", string.Format("vklfsid:{0} - kolli:{1} - EPAl:{2} - PAL.LEG.:{3} - SFUSI:{4}", oLadeliste.VklfsID, iAnzahlKolli, iAnzahlpaletteEPAL, iAnzahlpaletteEinweg, iAnzahlpaletteEinzeln)));
                     var srVelravo = RalbetoProxy.Try(q => q.SetLieferscheinPalettendaten(oLadeliste.VklfsID, iAnzahlpaletteEPAL, true, iAnzahlpaletteEinweg, true, iAnzahlpaletteEinzeln, true));
                     if (!srVelravo.ResultOK)
                     {
@@ -383,16 +382,16 @@ namespace PocketRalbeToPDA
                             laInfo.Text = "Exception: " + srVelravo.Exceptionmessage;
                         else if (srVelravo.Errormessage != null)
                         {
-                            var sMsg = srVelravo.Errormessage.FirstOrDefault(q => q.Language == PocketRalbeToTechnik.getSprache());
-                            if (sMsg == null) sMsg = srVelravo.Errormessage.FirstOrDefault();
-                            if(sMsg != null)
-                                laInfo.Text = sMsg.Message;
+                            var oErrormessage = srVelravo.Errormessage.FirstOrDefault(q => q.Language == PocketRalbeToTechnik.getSprache());
+                            if (oErrormessage == null) oErrormessage = srVelravo.Errormessage.FirstOrDefault();
+                            if(oErrormessage != null)
+                                laInfo.Text = oErrormessage.Message;
                         }
                         return false;
                     }
                 }
 
-                srDummy = Pocket.RALNONO.Radix.BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "SetLieferscheineGewichtKolli", string.Format("vklfsid:{0} - kolli:{1} - etiketten:{2} - gewicht:{3} - paletten:{4}", oLadeliste.VklfsID, iAnzahlKolli, iAnzahlKolli, eGewicht, iAnzahlpalette)));
+                Pocket.RALNONO.Radix.BenutzerProxy.Try(q => q.CreateProtokollEintrag(user, "PDAKommissionierung", "SetLieferscheineGewichtKolli", string.Format("vklfsid:{0} - kolli:{1} - etiketten:{2} - gewicht:{3} - paletten:{4}", oLadeliste.VklfsID, iAnzahlKolli, iAnzahlKolli, eGewicht, iAnzahlpalette)));
                 var sr = Pocket.RALNONO.Radix.VerkaufProxy.Try(q => q.SetLieferscheineGewichtKolli(oLadeliste.VklfsID, iAnzahlKolli, true, iAnzahlKolli, true, eGewicht, true, iAnzahlpalette, true));
                 if (sr.ResultOK)
                     erg = true;
@@ -417,22 +416,22 @@ namespace PocketRalbeToPDA
                     if (Convert.ToInt32(edAnzahlKolli.Text) > 0)
                         iAnzahlKolli = Convert.ToInt32(edAnzahlKolli.Text);
 
-                int iAnzahlEPAl = 0;
+                int iAnzahlpaletteEPAL = 0;
                 if (!string.IsNullOrEmpty(edAnzahlPaletteEPAL.Text))
                     if (Convert.ToInt32(edAnzahlPaletteEPAL.Text) > 0)
-                        iAnzahlEPAl = Convert.ToInt32(edAnzahlPaletteEPAL.Text);
+                        iAnzahlpaletteEPAL = Convert.ToInt32(edAnzahlPaletteEPAL.Text);
 
                 int iAnzahlpaletteEinweg = 0;
                 if (!string.IsNullOrEmpty(edAnzahlPaletteEinweg.Text))
                     if (Convert.ToInt32(edAnzahlPaletteEinweg.Text) > 0)
                         iAnzahlpaletteEinweg = Convert.ToInt32(edAnzahlPaletteEinweg.Text);
 
-                if ((iAnzahlEPAl == 0) && (iAnzahlpaletteEinweg == 0))
+                if ((iAnzahlpaletteEPAL == 0) && (iAnzahlpaletteEinweg == 0))
                     verpackung = iAnzahlKolli.ToString() + " COLLI";
                 else
                 {
-                    if (iAnzahlEPAl > 0)
-                        verpackung = verpackung + " " + iAnzahlEPAl.ToString() + " EPAL";
+                    if (iAnzahlpaletteEPAL > 0)
+                        verpackung = verpackung + " " + iAnzahlpaletteEPAL.ToString() + " EPAL";
                     if (iAnzahlpaletteEinweg > 0)
                         verpackung = verpackung + " " + iAnzahlpaletteEinweg.ToString() + " PAL";
 
@@ -540,12 +539,12 @@ namespace PocketRalbeToPDA
                 nonNumberEnteredKolli = true;
         }
 
-        private void fAdressetikettedrucken_Load(object sender, System.EventArgs e)
+        private void fAdressetikettedruckenHotel_Load(object sender, System.EventArgs e)
         {
             edAnzahlKolli.Focus();
         }
 
-        private void btAnzahPaletteEinweg_Click(object sender, EventArgs e)
+        private void btAnzahlPaletteEinweg_Click(object sender, EventArgs e)
         {
             int iAnzahl = 0;
 
@@ -557,7 +556,7 @@ namespace PocketRalbeToPDA
             edAnzahlPaletteEinweg.Text = iAnzahl.ToString("g");
         }
 
-        private void btPallettEPAL_Click(object sender, EventArgs e)
+        private void btPaletteEPAL_Click(object sender, EventArgs e)
         {
             int iAnzahl = 0;
 

@@ -34,7 +34,7 @@ namespace PocketRalbeToPDA
             InitializeComponent();
             if (PocketRalbeToTechnik.Settings == null)
                 PocketRalbeToTechnik.Settings = Common.LoadSettings<PocketRalbeToTechnikSettings>("PocketRalbeToTechnik");
-            if (string.IsNullOrEmpty(ACSText.Close)) new PocketRalbeToTechnikText().Initializiation(GetSprache());
+            if (string.IsNullOrEmpty(ACSText.Close)) new PocketRalbeToTechnikText().Initialization(GetSprache());
 
             Text = ACSText.Configuration;
             laUser.Text = ACSText.User;
@@ -116,7 +116,7 @@ namespace PocketRalbeToPDA
             PocketRalbeToTechnik.Settings = Common.LoadSettings<PocketRalbeToTechnikSettings>("PocketRalbeToTechnik");
             PocketRalbeToTechnik.Settings.oUserContext = oUserContext;
 
-            new PocketRalbeToTechnikText().Initializiation(GetSprache());
+            new PocketRalbeToTechnikText().Initialization(GetSprache());
             DialogResult = DialogResult.OK;
         }
 

@@ -98,7 +98,7 @@ namespace PocketRalbeToPDA
       this.btSpeichern.Size = new Size(131, 24);
       this.btSpeichern.TabIndex = 5;
       this.btSpeichern.Text = "Salvare";
-      this.btSpeichern.Click += new EventHandler(this.btBuchung_Click);
+      this.btSpeichern.Click += new EventHandler(this.btSpeichern_Click);
       //
       // edMenge
       //
@@ -335,7 +335,7 @@ namespace PocketRalbeToPDA
       InitForm();
       SetButtonState();
       Text = PocketRalbeToTechnikText.Inventory;
-      this.label2.Text = PocketRalbeToTechnikText.InvetoryCode;
+      this.label2.Text = PocketRalbeToTechnikText.InventoryCode;
       this.label4.Text = PocketRalbeToTechnikText.Date;
       this.label1.Text = PocketRalbeToTechnikText.Article;
       this.label3.Text = PocketRalbeToTechnikText.StoringPosition;
@@ -398,8 +398,8 @@ namespace PocketRalbeToPDA
         SetButtonState();
         return;
       }
-      Pocket.RALNONO.Radix.StammdatenNS.Seriennummer oSerienummer;
-      Pocket.RALNONO.Radix.IServiceResult oResult = PocketRalbeToTechnik.GetArtikelFromScan(edArtikel.Text, out oArtikel, out oSerienummer);
+      Pocket.RALNONO.Radix.StammdatenNS.Seriennummer oSeriennummer;
+      Pocket.RALNONO.Radix.IServiceResult oResult = PocketRalbeToTechnik.GetArtikelFromScan(edArtikel.Text, out oArtikel, out oSeriennummer);
       if (!oResult.ResultOK || oResult.ResultWithWarning) {
         laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(oResult, PocketRalbeToTechnik.getSprache());
         edArtikel.Text = "";
@@ -414,7 +414,7 @@ namespace PocketRalbeToPDA
         edArtikelBeschreibung.Text = oArtikel.Artsuchtext;
         edMasseinheit.Text = oArtikel.Masskode;
         bOhneSeriennummer = (oArtikel.Artseriennummer != 1);
-        if (oSerienummer != null) edSeriennummer.Text = oSerienummer.Snseriennummer.Trim();
+        if (oSeriennummer != null) edSeriennummer.Text = oSeriennummer.Snseriennummer.Trim();
         else edSeriennummer.Text = "";
 
         double eBestand = 0;
@@ -449,7 +449,7 @@ namespace PocketRalbeToPDA
       SetButtonState();
     }
 
-    private void btBuchung_Click(object sender, EventArgs e)
+    private void btSpeichern_Click(object sender, EventArgs e)
     {
       Buchen(false);
     }

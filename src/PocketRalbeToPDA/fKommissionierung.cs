@@ -50,7 +50,7 @@ namespace PocketRalbeToPDA
             oLadeliste = null;
             edLadeliste.Text = "";
             InitBew("");
-            laInfo.Text = PocketRalbeToTechnikText.ScanPackiglist;
+            laInfo.Text = PocketRalbeToTechnikText.ScanPackinglist;
             edLadeliste.Focus();
 
             Text = PocketRalbeToTechnikText.Consignment;
@@ -286,7 +286,7 @@ namespace PocketRalbeToPDA
                 return;
             }
 
-            var sSnseriennummerID = "";
+            var sSNID = "";
             if ((oArtikel.Artseriennummer == 1) && (oSeriennummer == null))
             {
                 laInfo.Text = PocketRalbeToTechnikText.InsertSN;
@@ -294,12 +294,12 @@ namespace PocketRalbeToPDA
             }
 
             if (oArtikel.Artseriennummer == 1)
-                sSnseriennummerID = oSeriennummer.Snid;
+                sSNID = oSeriennummer.Snid;
             string sStplID = "";
             if (oStellplatz != null)
                 sStplID = oStellplatz.Stplid;
             Cursor.Current = Cursors.WaitCursor;
-            var q = VerkaufProxy.Try(svc => svc.SetLadelistebewMengeStellplatzSeriennummer(oLadelistebew.ID, "", sStplID, this.oArtikel.Artid, sSnseriennummerID, eMenge, true, 1, true, "", PocketRalbeToTechnik.GetUserContextVerkauf()));
+            var q = VerkaufProxy.Try(svc => svc.SetLadelistebewMengeStellplatzSeriennummer(oLadelistebew.ID, "", sStplID, this.oArtikel.Artid, sSNID, eMenge, true, 1, true, "", PocketRalbeToTechnik.GetUserContextVerkauf()));
             if (!q.ResultOK)
                 laInfo.Text = Common.GetErrorFromServiceResult(q, PocketRalbeToTechnik.getSprache());
             else

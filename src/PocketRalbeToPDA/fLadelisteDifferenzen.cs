@@ -30,7 +30,7 @@ namespace PocketRalbeToPDA
             colArtkode.HeaderText = PocketRalbeToTechnikText.Article;
             colArtsuchtext.HeaderText = PocketRalbeToTechnikText.Beschreibung;
             colMenge.HeaderText = PocketRalbeToTechnikText.ConsignmentQuant;
-            colMengekommissioniert.HeaderText = PocketRalbeToTechnikText.ConsigedQuant;
+            colMengekommissioniert.HeaderText = PocketRalbeToTechnikText.ConsignedQuant;
             btWeiter.Text = PocketRalbeToTechnikText.Proceed;
             btClose.Text = ACSText.Close;
 

@@ -21,7 +21,7 @@ namespace PocketRalbeToPDA
             this.btKommissionierung = new System.Windows.Forms.Button();
             this.btUmbuchen = new System.Windows.Forms.Button();
             this.btWeitereFunktionen = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btUmbuchenWareneingangArtikel = new System.Windows.Forms.Button();
             this.laInfo = new System.Windows.Forms.TextBox();
             this.btnConfig = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -34,7 +34,7 @@ namespace PocketRalbeToPDA
             this.btClose.Size = new System.Drawing.Size(632, 30);
             this.btClose.TabIndex = 0;
             this.btClose.Text = "Terminare";
-            this.btClose.Click += new System.EventHandler(this.button1_Click);
+            this.btClose.Click += new System.EventHandler(this.btClose_Click);
             // 
             // btZuordnungPaletteArtikel
             // 
@@ -86,15 +86,15 @@ namespace PocketRalbeToPDA
             this.btWeitereFunktionen.Text = "Programmi aggiuntivi";
             this.btWeitereFunktionen.Click += new System.EventHandler(this.btWeitereFunktionen_Click);
             // 
-            // button1
+            // btUmbuchenWareneingangArtikel
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(3, 93);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(632, 30);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "Trasferimento entrata merce arti.";
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.btUmbuchenWareneingangArtikel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.btUmbuchenWareneingangArtikel.Location = new System.Drawing.Point(3, 93);
+            this.btUmbuchenWareneingangArtikel.Name = "btUmbuchenWareneingangArtikel";
+            this.btUmbuchenWareneingangArtikel.Size = new System.Drawing.Size(632, 30);
+            this.btUmbuchenWareneingangArtikel.TabIndex = 6;
+            this.btUmbuchenWareneingangArtikel.Text = "Trasferimento entrata merce arti.";
+            this.btUmbuchenWareneingangArtikel.Click += new System.EventHandler(this.btUmbuchenWareneingangArtikel_Click);
             // 
             // laInfo
             // 
@@ -127,7 +127,7 @@ namespace PocketRalbeToPDA
             this.ControlBox = false;
             this.Controls.Add(this.btnConfig);
             this.Controls.Add(this.laInfo);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btUmbuchenWareneingangArtikel);
             this.Controls.Add(this.btWeitereFunktionen);
             this.Controls.Add(this.btUmbuchen);
             this.Controls.Add(this.btKommissionierung);
@@ -149,7 +149,7 @@ namespace PocketRalbeToPDA
         private System.Windows.Forms.Button btKommissionierung;
         private System.Windows.Forms.Button btUmbuchen;
         private System.Windows.Forms.Button btWeitereFunktionen;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btUmbuchenWareneingangArtikel;
         private System.Windows.Forms.TextBox laInfo;
         private System.Windows.Forms.Button btnConfig;
     }

@@ -82,15 +82,15 @@ namespace PocketRalbeToPDA
                 PocketRalbeToTechnikText oText = new PocketRalbeToTechnikText();
                 if (string.IsNullOrEmpty(PocketRalbeToTechnik.Settings.Language))
                 {
-                    oText.Initializiation(oBenutzer.SprID.Trim());
+                    oText.Initialization(oBenutzer.SprID.Trim());
                     PocketRalbeToTechnik.Settings.Language = oBenutzer.SprID.Trim();
                 }
-                else oText.Initializiation(PocketRalbeToTechnik.Settings.Language);
+                else oText.Initialization(PocketRalbeToTechnik.Settings.Language);
                 
                 this.Text = ACSText.Menu;
                 btZuordnungPaletteArtikel.Text = PocketRalbeToTechnikText.AssignmentPalletArticle;
                 btUmbuchenWareneingang.Text = PocketRalbeToTechnikText.TransferIncomingMerchandisePallet;
-                button1.Text = PocketRalbeToTechnikText.TransferIncomingMerchandiseArticle;
+                btUmbuchenWareneingangArtikel.Text = PocketRalbeToTechnikText.TransferIncomingMerchandiseArticle;
                 btKommissionierung.Text = PocketRalbeToTechnikText.Consignment;
                 btUmbuchen.Text = PocketRalbeToTechnikText.Transfer;
                 btWeitereFunktionen.Text = PocketRalbeToTechnikText.AdditionalPrograms;
@@ -98,7 +98,7 @@ namespace PocketRalbeToPDA
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btClose_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -142,7 +142,7 @@ namespace PocketRalbeToPDA
             oForm.ShowDialog();
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btUmbuchenWareneingangArtikel_Click(object sender, EventArgs e)
         {
             fUmbuchenWareneingangArtikel oForm = new fUmbuchenWareneingangArtikel();
             oForm.ShowDialog();
@@ -160,7 +160,7 @@ namespace PocketRalbeToPDA
 
             btZuordnungPaletteArtikel.Text = PocketRalbeToTechnikText.AssignmentPalletArticle;
             btUmbuchenWareneingang.Text = PocketRalbeToTechnikText.TransferIncomingMerchandisePallet;
-            button1.Text = PocketRalbeToTechnikText.TransferIncomingMerchandiseArticle;
+            btUmbuchenWareneingangArtikel.Text = PocketRalbeToTechnikText.TransferIncomingMerchandiseArticle;
             btKommissionierung.Text = PocketRalbeToTechnikText.Consignment;
             btUmbuchen.Text = PocketRalbeToTechnikText.Transfer;
             btWeitereFunktionen.Text = PocketRalbeToTechnikText.AdditionalPrograms;

@@ -113,31 +113,31 @@ namespace PocketRalbeToPDA
 
         private void btZuordnungArtikelBarcode_Click(object sender, System.EventArgs e)
         {
-            fBarcodeToArtikel fBarcodeToArtikel = new fBarcodeToArtikel();
+            fBarcodeToArtikel oForm = new fBarcodeToArtikel();
 
-            fBarcodeToArtikel.ShowDialog();
-            fBarcodeToArtikel.Dispose();
+            oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btAuftragseingabe_Click(object sender, System.EventArgs e)
         {
-            fAuftrageingeben fAuftrageingeben = new fAuftrageingeben();
-            fAuftrageingeben.ShowDialog();
-            fAuftrageingeben.Dispose();
+            fAuftrageingeben oForm = new fAuftrageingeben();
+            oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btInventar_Click(object sender, System.EventArgs e)
         {
-            fInventar fInventar = new fInventar();
-            fInventar.ShowDialog();
-            fInventar.Dispose();
+            fInventar oForm = new fInventar();
+            oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         private void btnArtikelinfo_Click(object sender, System.EventArgs e)
         {
-            fArtikelinfo fArtikelInfo = new fArtikelinfo("");
-            fArtikelInfo.ShowDialog();
-            fArtikelInfo.Dispose();
+            fArtikelinfo oForm = new fArtikelinfo("");
+            oForm.ShowDialog();
+            oForm.Dispose();
 
         }
 

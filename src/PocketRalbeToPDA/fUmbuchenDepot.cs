@@ -135,8 +135,7 @@ namespace PocketRalbeToPDA
                             });
                             if (result.ResultOK)
                             {
-                                string sMeldung = PocketRalbeToTechnikText.SaveTransfer;
-                                MessageBox.Show(sMeldung, PocketRalbeToTechnikText.TransferDepot, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                                MessageBox.Show(PocketRalbeToTechnikText.SaveTransfer, PocketRalbeToTechnikText.TransferDepot, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                 this.InitForm();
                                 this.SetButtonState();
                             }
@@ -262,14 +261,14 @@ namespace PocketRalbeToPDA
                 LagerNS.ServiceResult result = LagerProxy.Try(q => q.GetStellplatz(this.edQuellstellplatz.Text, this.oDepot_Quelle.Depotid, out this.oStellplatz_Quelle));
                 if (result.ResultOK)
                 {
-                    LagerNS.Stellplatzsumme oStellplatzsummen = null;
+                    LagerNS.Stellplatzsumme oStellplatzsumme = null;
                     string sMeldung = "";
-                    LagerNS.ServiceResult result2 = LagerProxy.Try(q => q.GetStellplatzsumme(this.oStellplatz_Quelle.Stplid, this.oArtikel.Artid, "", out oStellplatzsummen));
+                    LagerNS.ServiceResult result2 = LagerProxy.Try(q => q.GetStellplatzsumme(this.oStellplatz_Quelle.Stplid, this.oArtikel.Artid, "", out oStellplatzsumme));
                     if (!result2.ResultOK)
                     {
                         sMeldung = Common.GetErrorFromServiceResult(result2, PocketRalbeToTechnik.getSprache());
                     }
-                    else if (oStellplatzsummen.Menge <= 0.0)
+                    else if (oStellplatzsumme.Menge <= 0.0)
                     {
                         sMeldung = PocketRalbeToTechnikText.ArticleNotFound;
                     }
@@ -328,7 +327,7 @@ namespace PocketRalbeToPDA
                             if (this.oSeriennummer.Artikel != null)
                             {
                                 this.oArtikel = this.oSeriennummer.Artikel;
-                                this.edArtikel.Text = this.oSeriennummer.Artikel.Artkode.TrimEnd(new char[0]) + " - " + this.oSeriennummer.Artikel.Artsuchtext;
+                                this.edArtikel.Text = this.oSeriennummer.Artikel.Artkode.TrimEnd() + " - " + this.oSeriennummer.Artikel.Artsuchtext;
                             }
                         }
                         this.laInfo.Text = PocketRalbeToTechnikText.InsertBeginDepot;

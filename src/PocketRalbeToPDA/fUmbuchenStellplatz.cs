@@ -35,7 +35,7 @@ namespace PocketRalbeToPDA
 
 		#endregion Variablendeklaration
 
-		#region contructor
+		#region constructor
 
 		public fUmbuchenStellplatz()
 		{
@@ -51,7 +51,7 @@ namespace PocketRalbeToPDA
 			btBuchung.Text = PocketRalbeToTechnikText.Transfer1;
 			btBeenden.Text = ACSText.Close;
 		}
-		#endregion construitor
+		#endregion constructor
 
 		#region Main
 
@@ -140,9 +140,7 @@ namespace PocketRalbeToPDA
 
 			if (oServiceResult.ResultOK)
 			{
-				string msg = PocketRalbeToTechnikText.SaveTransfer;
-
-				MessageBox.Show(msg, PocketRalbeToTechnikText.TransferStoringPos, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+				MessageBox.Show(PocketRalbeToTechnikText.SaveTransfer, PocketRalbeToTechnikText.TransferStoringPos, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 				InitForm();
 				SetButtonState();
 			}
@@ -157,7 +155,7 @@ namespace PocketRalbeToPDA
 
 		private void edArtikel_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == '\r')
 			{
 				if (this is fUmbuchenFixerStellplatz)
 				{
@@ -313,7 +311,7 @@ namespace PocketRalbeToPDA
 
 		private void edQuellstellplatz_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == '\r')
 			{
 				if (this.oArtikel == null)
 				{
@@ -323,11 +321,11 @@ namespace PocketRalbeToPDA
 					return;
 				}
 
-				LagerNS.ServiceResult AggResult = LagerProxy.Try(q => q.GetStellplatz(this.edQuellstellplatz.Text, "", out this.oStellplatz_Quelle));
+				LagerNS.ServiceResult oServiceResult = LagerProxy.Try(q => q.GetStellplatz(this.edQuellstellplatz.Text, "", out this.oStellplatz_Quelle));
 				
-				if (!AggResult.ResultOK)
+				if (!oServiceResult.ResultOK)
 				{
-					this.laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(AggResult, PocketRalbeToTechnik.getSprache());
+					this.laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(oServiceResult, PocketRalbeToTechnik.getSprache());
 					this.edQuellstellplatz.Text = "";
 					this.oStellplatz_Quelle = null;
 				}
@@ -369,7 +367,7 @@ namespace PocketRalbeToPDA
 
 		private void edZielstellplatz_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == '\r')
 			{
 				if (this.oArtikel == null)
 				{
@@ -406,7 +404,7 @@ namespace PocketRalbeToPDA
 
 		private void edSN_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == '\r')
 			{
 				this.laInfo.Text = "";
 				string msg = "";
@@ -419,11 +417,11 @@ namespace PocketRalbeToPDA
 					if (this.oArtikel != null)
 						sArtID = this.oArtikel.Artid;
 
-					StammdatenNS.ServiceResult aggResult = StammdatenProxy.Try(q => q.GetSeriennummer(this.edSN.Text, sArtID, out this.oSeriennummer));
+					StammdatenNS.ServiceResult oServiceResult = StammdatenProxy.Try(q => q.GetSeriennummer(this.edSN.Text, sArtID, out this.oSeriennummer));
 				
-					if (!aggResult.ResultOK)
+					if (!oServiceResult.ResultOK)
 					{
-						this.laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(aggResult, PocketRalbeToTechnik.getSprache());
+						this.laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(oServiceResult, PocketRalbeToTechnik.getSprache());
 						this.edSN.Text = "";
 						this.oSeriennummer = null;
 					}
@@ -462,7 +460,7 @@ namespace PocketRalbeToPDA
 		#region INITCODE
 		#region Dispose
 
-		// Overrideten Dispose-Methode so nach, dass die Komponentenliste bereinigt wird.
+		// Überschreibt die Dispose-Methode, damit die Komponentenliste bereinigt wird.
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -114,9 +114,7 @@ namespace PocketRalbeToPDA
                                                                 out oLagerbewegungCreated));
             if (result_q.ResultOK)
             {
-                string sText = PocketRalbeToTechnikText.SaveTransfer;
-
-                MessageBox.Show(sText,
+                MessageBox.Show(PocketRalbeToTechnikText.SaveTransfer,
                                 PocketRalbeToTechnikText.TransferStoringPos,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information,
@@ -292,8 +290,8 @@ namespace PocketRalbeToPDA
 
                 if (sFehlerkurz != "")
                 {
-                    fError fError = new fError(sFehlerkurz + " - " + sFehlerLang);
-                    fError.ShowDialog();
+                    fError oForm = new fError(sFehlerkurz + " - " + sFehlerLang);
+                    oForm.ShowDialog();
                     Application.Exit();
                 }
                 else

@@ -116,7 +116,7 @@ namespace PocketRalbeToPDA
             Close();
         }
 
-        private void edLadeliste_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void edLieferschein_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)Keys.Enter)
             {
@@ -276,7 +276,7 @@ namespace PocketRalbeToPDA
             this.edLieferschein.Name = "edLieferschein";
             this.edLieferschein.Size = new System.Drawing.Size(535, 23);
             this.edLieferschein.TabIndex = 0;
-            this.edLieferschein.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edLadeliste_KeyPress);
+            this.edLieferschein.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edLieferschein_KeyPress);
             // 
             // label1
             // 

@@ -75,7 +75,7 @@ namespace PocketRalbeToPDA
 
         private void edPalette_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == '\r')
             {
 
                 ServiceResult oServiceResult;
@@ -148,7 +148,7 @@ namespace PocketRalbeToPDA
 
         private void edZielstellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == '\r')
             {
 
                 ServiceResult oServiceResult;
@@ -259,14 +259,14 @@ namespace PocketRalbeToPDA
                     sMSG = PocketRalbeToTechnikText.SaveTransfer;
                     MessageBox.Show(sMSG, PocketRalbeToTechnikText.TransferStoringPos, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 
-                    string sArtikelnummer = oKollonummern.Kollonr;
+                    string sPalettennummer = oKollonummern.Kollonr;
 
                     InitForm();
 
-                    if (!string.IsNullOrEmpty(sArtikelnummer))
+                    if (!string.IsNullOrEmpty(sPalettennummer))
                     {
-                        edPalette.Text = "P0001" + sArtikelnummer;
-                        edPalette_KeyPress(edPalette, new KeyPressEventArgs((char)13));
+                        edPalette.Text = "P0001" + sPalettennummer;
+                        edPalette_KeyPress(edPalette, new KeyPressEventArgs('\r'));
                     }
 
                     SetButtonState();

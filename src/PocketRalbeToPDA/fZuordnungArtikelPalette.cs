@@ -43,7 +43,7 @@ namespace PocketRalbeToPDA
         private Pocket.RALNONO.Radix.LagerNS.ServiceResult LagerGetKollonummern(Pocket.RALNONO.Radix.LagerNS.LagerService q)
         {
             return q.GetPalettennummer(edPalette.Text, out oKollonummern);
-        } // private Pocket.ACS.Radix.LagerNS.ServiceResult LagerGetKollonummern(Pocket.ACS.Radix.LagerNS.LagerService q)
+        } // private Pocket.RALNONO.Radix.LagerNS.ServiceResult LagerGetKollonummern(Pocket.RALNONO.Radix.LagerNS.LagerService q)
 
         private void btZuordnen_Click(object sender, System.EventArgs e)
         {
@@ -218,7 +218,7 @@ namespace PocketRalbeToPDA
                 }
                 SetButtonState();
             }
-        } // private void edArtkel_KeyPress
+        } // private void edArtikel_KeyPress
 
         private void edSeriennummer_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -286,8 +286,8 @@ namespace PocketRalbeToPDA
                 }
                 if (sErrorText != "")
                 {
-                    fError fError = new fError(sErrorText + " - " + sError);
-                    fError.ShowDialog();
+                    fError oForm = new fError(sErrorText + " - " + sError);
+                    oForm.ShowDialog();
                     Application.Exit();
                 } // if (sErrorText != "")
                 else

@@ -42,7 +42,7 @@ namespace Pocket.RALNONO.Radix
 
         private void InitForm()
         {
-            if (string.IsNullOrEmpty(ACSText.User)) new ACSText().Initializiation(GetSprache());
+            if (string.IsNullOrEmpty(ACSText.User)) new ACSText().Initialization(GetSprache());
             Text = "Login";
             laBenutzer.Text = ACSText.User;
             laPasswort.Text = "Password";

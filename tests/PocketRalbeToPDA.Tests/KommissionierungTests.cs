@@ -188,9 +188,9 @@ namespace PocketRalbeToPDA.Tests
                 {
                     Assert.Equal("2", Umgebung.Text(f, "edAnzahlKolli"));
                     Umgebung.Klicken(f, "btColli");
-                    Umgebung.Klicken(f, "btPallettEPAL");
-                    Umgebung.Klicken(f, "btAnzahPaletteEinweg");
-                    Umgebung.Klicken(f, "btAnzahPaletteEinweg");
+                    Umgebung.Klicken(f, "btPaletteEPAL");
+                    Umgebung.Klicken(f, "btAnzahlPaletteEinweg");
+                    Umgebung.Klicken(f, "btAnzahlPaletteEinweg");
                     Umgebung.Feld<TextBox>(f, "edGewicht").Text = "80";
                     Umgebung.Klicken(f, "btDrucken");
                 })))
@@ -289,7 +289,7 @@ namespace PocketRalbeToPDA.Tests
                             Umgebung.Feld<TextBox>(f, "edGewicht").Text = "-";
                             BleibtOffen(f, sKnopf, "Inserire peso valido.");
                         }
-                        Umgebung.Klicken(f, "btPallettEPAL");
+                        Umgebung.Klicken(f, "btPaletteEPAL");
                         RalbetoProxy._RalbeToService.Url = oUmgebung.sWebService + "/FehltService.svc";
                         BleibtOffen(f, "btClose", "Exception: ");
                         Assert.Equal(new object[] { 0.0, 0, 0, null }, new object[] { oLadeliste.Gewicht, oLadeliste.Etiketten, oLadeliste.PalettenEPAL, oLadeliste.Verpackungsart });

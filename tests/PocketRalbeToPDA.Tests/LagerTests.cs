@@ -208,7 +208,7 @@ namespace PocketRalbeToPDA.Tests
                 }), oSchliessen, oSchliessen, oSchliessen, oSchliessen))
                 {
                     fMain oMain = Umgebung.Oeffnen(new fMain());
-                    foreach (string sButton in new[] { "btZuordnungPaletteArtikel", "btUmbuchenWareneingang", "button1", "btUmbuchen" })
+                    foreach (string sButton in new[] { "btZuordnungPaletteArtikel", "btUmbuchenWareneingang", "btUmbuchenWareneingangArtikel", "btUmbuchen" })
                         Umgebung.Klicken(oMain, sButton);
                 }
                 using (new Dialoge(oSchliessen, oSchliessen, oSchliessen, oSchliessen, oSchliessen))

@@ -51,7 +51,7 @@ namespace PocketRalbeToPDA.Tests
             Benutzer oBenutzer = null;
             Assert.True(BenutzerProxy.Try(q => q.GetBenutzer(sBenutzer, out oBenutzer)).ResultOK);
             fMain.oBenutzer = oBenutzer;
-            new PocketRalbeToTechnikText().Initializiation(PocketRalbeToTechnik.getSprache());
+            new PocketRalbeToTechnikText().Initialization(PocketRalbeToTechnik.getSprache());
         }
 
         public void Dispose()
