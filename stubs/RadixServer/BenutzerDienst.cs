@@ -35,7 +35,7 @@ namespace RadixServer
 
         public ServiceResult CreateProtokollEintrag(UserContext inUserContext, string inProgramm, string inFunktion, string inText)
         {
-            if (inUserContext == null || GetBenutzer(inUserContext.UserID) == null)
+            if (inUserContext == null || BenutzerVonID(inUserContext.UserID) == null)
                 return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
             Daten.Protokoll.Add(new Protokolleintrag
             {

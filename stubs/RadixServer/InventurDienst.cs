@@ -58,7 +58,7 @@ namespace RadixServer
 
         public ServiceResult CreateLagerinventarbewegungWithUserContext(string inLagerinvid, DateTime inDatum, bool inDatumSpecified, string inArtid, string inVerpackung, string inSeriennummer, string inStplid, decimal inMenge, bool inMengeSpecified, UserContext inUserContext)
         {
-            if (inUserContext == null || GetBenutzer(inUserContext.UserID) == null) return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
+            if (inUserContext == null || BenutzerVonID(inUserContext.UserID) == null) return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
             var oInventar = Daten.Inventare.FirstOrDefault(q => q.Lagerinvid == inLagerinvid);
             if (oInventar == null) return Fehler<ServiceResult>("Inventur nicht gefunden", "Inventario non trovato");
             if (oInventar.Abgeschlossen) return Fehler<ServiceResult>("Inventur ist abgeschlossen", "Inventario chiuso");

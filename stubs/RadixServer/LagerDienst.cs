@@ -243,7 +243,7 @@ namespace RadixServer
 
         public ServiceResult UmbuchungLieferscheinInternMitSN(string inDokid, VKLieferscheinbewegungSeriennummerToCreate[] inSeriennummern, UserContext inUserContext)
         {
-            if (inUserContext == null || GetBenutzer(inUserContext.UserID) == null) return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
+            if (inUserContext == null || BenutzerVonID(inUserContext.UserID) == null) return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
             var oLieferschein = Daten.Lieferscheine.FirstOrDefault(q => q.Dokid == inDokid);
             if (oLieferschein == null) return Fehler<ServiceResult>("Lieferschein nicht gefunden", "DDT non trovato");
             if (oLieferschein.Umgebucht)
@@ -314,7 +314,7 @@ namespace RadixServer
         {
             outLagerbewegung = null;
             eMenge = Math.Round(eMenge, 5);
-            if (oUserContext == null || GetBenutzer(oUserContext.UserID) == null) return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
+            if (oUserContext == null || BenutzerVonID(oUserContext.UserID) == null) return Fehler<ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
             var oFehler = PruefenArtikel(sArtid, sSnid, eMenge) ?? PruefenOrt(sDepotidVon, sStplidVon) ?? PruefenOrt(sDepotidNach, sStplidNach);
             if (oFehler != null) return oFehler;
             if (Daten.DepotVonID(sDepotidVon).Depotsummejestellplatz != 1) sStplidVon = "";

@@ -302,7 +302,7 @@ namespace RadixServer
         }
 
         // the user of a booking: a logged-in user's ID is needed
-        protected Benutzer GetBenutzer(string sUserID)
+        protected Benutzer BenutzerVonID(string sUserID)
         {
             return Daten.Benutzer.FirstOrDefault(q => q.UserID == sUserID);
         }

@@ -51,7 +51,7 @@ namespace RadixServer
 
         public SD.ServiceResult SetArtikelBarcode(string inArtid, string inBarcode, SD.UserContext inUserContext)
         {
-            if (inUserContext == null || GetBenutzer(inUserContext.UserID) == null)
+            if (inUserContext == null || BenutzerVonID(inUserContext.UserID) == null)
                 return Fehler<SD.ServiceResult>(BenutzerFehltDE, BenutzerFehltIT);
             var oArtikel = Daten.ArtikelVonID(inArtid);
             if (oArtikel == null) return Fehler<SD.ServiceResult>(ArtikelFehltDE, ArtikelFehltIT);

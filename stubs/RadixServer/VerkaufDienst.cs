@@ -23,7 +23,7 @@ namespace RadixServer
             return oErgebnis;
         }
 
-        bool Angemeldet(UserContext oUserContext) { return oUserContext != null && GetBenutzer(oUserContext.UserID) != null; }
+        bool Angemeldet(UserContext oUserContext) { return oUserContext != null && BenutzerVonID(oUserContext.UserID) != null; }
 
         public ServiceResult GetLadelisteByID(string inVklfskey, string inFirmaid, string inSprid, int inStatus, bool inStatusSpecified, bool inMitBewegungen, bool inMitBewegungenSpecified, ref VkLadeliste outLadeliste)
         {
