@@ -377,16 +377,7 @@ namespace PocketRalbeToPDA
                     var srVelravo = RalbetoProxy.Try(q => q.SetLieferscheinPalettendaten(oLadeliste.VklfsID, iAnzahlpaletteEPAL, true, iAnzahlpaletteEinweg, true, iAnzahlpaletteEinzeln, true));
                     if (!srVelravo.ResultOK)
                     {
-                        laInfo.Text = "Internal error";
-                        if (!string.IsNullOrEmpty(srVelravo.Exceptionmessage))
-                            laInfo.Text = "Exception: " + srVelravo.Exceptionmessage;
-                        else if (srVelravo.Errormessage != null)
-                        {
-                            var oErrormessage = srVelravo.Errormessage.FirstOrDefault(q => q.Language == PocketRalbeToTechnik.getSprache());
-                            if (oErrormessage == null) oErrormessage = srVelravo.Errormessage.FirstOrDefault();
-                            if(oErrormessage != null)
-                                laInfo.Text = oErrormessage.Message;
-                        }
+                        laInfo.Text = Pocket.RALNONO.Radix.RalbeTo.GetErrorFromServiceResult(srVelravo, PocketRalbeToTechnik.getSprache());
                         return false;
                     }
                 }
